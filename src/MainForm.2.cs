@@ -39,7 +39,7 @@ namespace VelsaRix
 			rtb.AppendText("", Color.Black, false);
 			
 			// Gestion des messages selon la langue courante
-			if ((Global.Langue == Global.eLangue.Francais))
+			if ((Global.Langue == Global.eLangue.fr))
 			{
 				// The extra Environment.NewLine here adds one more break after the description
 				// line, on top of whatever the helper already adds. The Italian line for the same

@@ -22,7 +22,7 @@ namespace VelsaRix
             frmInfoBox.Text += " - Help";
             RichTextBox txtRichInfo = frmInfoBox.TxtRichInfo;
             // Every language other than French gets the Italian text.
-            if (Global.Langue == Global.eLangue.Français)
+            if (Global.Langue == Global.eLangue.fr)
             {
                 txtRichInfo.AppendText("Levure:",                                                                   Color.Blue  , false);
                 txtRichInfo.AppendText("Le résultat du calcul de la levure correspond par défaut à de la levure de bière fraîche.",        Color.Black , false);

@@ -756,15 +756,5 @@ namespace VelsaRix {
 			CheckValeurs(sender, true);
 			txtPreimpOre.TextChanged += new System.EventHandler(this.OnTxtPreimpOreTextChanged);
 		}
-
-		/// <summary>
-		/// Nettoyage des ressources utilisées.
-		/// </summary>
-		protected override void Dispose(bool disposing) {
-			if (disposing && (components != null)) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

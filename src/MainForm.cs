@@ -9,6 +9,105 @@ namespace VelsaRix
 {
 	public partial class MainForm : Form
 	{
+		private Calc m_Calc;
+		private double m_dblTotalData;
+		private bool TextModified;
+		private bool m_bDgvResultInit;
+
+		public MainForm()
+		{
+			this.InitializeComponent();
+			this.m_Calc = new Calc();
+			this.dgvResult.DataSource = this.m_Calc.m_dtblResult;
+			this.txtNote.MaxLength = Global.NoteMaxLenght;
+			this.GetDefautFontNameSize();
+			this.AppliqueFont(false);
+			this.itmZoomDefault.Checked = (Global.Zoom == Global.eZoomFactor.Defaut);
+			this.itmZoomM.Checked = (Global.Zoom == Global.eZoomFactor.M);
+			this.itmZoomL.Checked = (Global.Zoom == Global.eZoomFactor.L);
+			this.itmZoomXL.Checked = (Global.Zoom == Global.eZoomFactor.XL);
+			this.itmZoomXXL.Checked = (Global.Zoom == Global.eZoomFactor.XXL);
+			this.itmStileFixed3D.Checked = (Global.StileFinestra == FormBorderStyle.Fixed3D);
+			this.itmStileSizable.Checked = (Global.StileFinestra == FormBorderStyle.Sizable);
+			this.FormBorderStyle = Global.StileFinestra;
+			this.MaximizeBox = (Global.StileFinestra == FormBorderStyle.Sizable);
+			this.itmFontCorrezioneBugWine.Checked = Global.BugTitoloSchedeWine;
+			this.itmItalien.Checked = (Global.Langue == Global.eLangue.it);
+			this.itmFrançais.Checked = (Global.Langue == Global.eLangue.fr);
+			this.rbtnLdbF.Checked = (Global.LievitoFS == Global.eLievito.LdbF);
+			this.rbtnLdbS.Checked = (Global.LievitoFS == Global.eLievito.LdbS);
+			this.cbLievPreset.SelectedIndex = (Global.TypeCalcul == Global.eTypeCalcul.Farina) ? 0 : 1;
+			Global.DefFormWidth = this.Width;
+			Global.DefFormHeight = this.Height;
+			if (Global.FormWidth > 0 && Global.FormHeight > 0)
+			{
+				this.Width = Global.FormWidth;
+				this.Height = Global.FormHeight;
+			}
+			Global.ConfigModified = false;
+			this.Reset();
+		}
+
+		private bool IsModified()
+		{
+			return this.TextModified || (this.GetTotalData() != this.m_dblTotalData);
+		}
+
+		private void OnItmItalienClick(object sender, EventArgs e)
+		{
+			this.ChangeLangue(Global.eLangue.it, "it-IT");
+		}
+
+		private void OnItmFrançaisClick(object sender, EventArgs e)
+		{
+			this.ChangeLangue(Global.eLangue.fr, "fr-FR");
+		}
+
+		private void ChangeLangue(Global.eLangue eLangue, string strCulture)
+		{
+			Global.Langue = eLangue;
+			this.itmItalien.Checked = (eLangue == Global.eLangue.it);
+			this.itmFrançais.Checked = (eLangue == Global.eLangue.fr);
+			Global.ConfigModified = true;
+			System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(strCulture);
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
+			this.AppliqueTesti(resources, this.Controls);
+			foreach (ToolStripItem itm in this.menuStrip1.Items)
+				this.AppliqueTesti(resources, itm);
+			this.Text = resources.GetString("$this.Text");
+			int nIndex = this.cbLievPreset.SelectedIndex;
+			this.cbLievPreset.SelectedIndexChanged -= this.OnCbLievPresetSelectedIndexChanged;
+			this.cbLievPreset.Items[0] = resources.GetString("cbLievPreset.Items");
+			this.cbLievPreset.Items[1] = resources.GetString("cbLievPreset.Items1");
+			this.cbLievPreset.SelectedIndex = nIndex;
+			this.cbLievPreset.SelectedIndexChanged += this.OnCbLievPresetSelectedIndexChanged;
+			this.OnCbLievPresetSelectedIndexChanged(this.cbLievPreset, null);
+			this.UpdateLibellePreImpasto();
+			this.AppliqueFont(false);
+		}
+
+		private void AppliqueTesti(ComponentResourceManager resources, Control.ControlCollection controls)
+		{
+			foreach (Control ctl in controls)
+			{
+				string strTesto = resources.GetString(ctl.Name + ".Text");
+				// Les zones de saisie gardent leur valeur, seuls les libelles changent
+				if (strTesto != null && (!(ctl is TextBoxBase) || ((TextBoxBase)ctl).ReadOnly))
+					ctl.Text = strTesto;
+				this.AppliqueTesti(resources, ctl.Controls);
+			}
+		}
+
+		private void AppliqueTesti(ComponentResourceManager resources, ToolStripItem itm)
+		{
+			string strTesto = resources.GetString(itm.Name + ".Text");
+			if (strTesto != null)
+				itm.Text = strTesto;
+			if (itm is ToolStripMenuItem)
+				foreach (ToolStripItem sub in ((ToolStripMenuItem)itm).DropDownItems)
+					this.AppliqueTesti(resources, sub);
+		}
+
 		/// <summary>
 		/// Request IHM refresh
 		/// </summary>
@@ -87,7 +186,7 @@ namespace VelsaRix
 					// Percentages are read back from the form only when the user typed them
 					// (baker's-percent mode) or asked to apply percentages; otherwise they are
 					// recomputed from the typed quantities so the two views stay consistent.
-					if ((Global.ChoixQuantites == Global.eChoixQuantites.eInputBakerPercent) || (Global.ActionBouton == Global.eActionBouton.UsaPC))
+					if ((Global.ChoixQuantites == Global.eQuantites.Choix1) || (Global.ActionBouton == Global.eActionBouton.UsaPC))
 					{
 						this.m_Calc.m_dblIdro = Convert.ToDouble(this.txtIdro.Text);
 						this.m_Calc.m_dblSaleLitro = Convert.ToDouble(this.txtSaleLitro.Text);
@@ -231,7 +330,7 @@ namespace VelsaRix
 				(this.m_Calc.m_dblFarina>0))
 			{
 				// Mode de calcul derive de "chargerDonnees", on utilise la preference utlisateur
-				if (Global.ChoixQuantites == Global.eChoixQuantites.eInputBakerPercent)
+				if (Global.ChoixQuantites == Global.eQuantites.Choix1)
 					this.rbtnQuantita1.Checked = true;
 				else 
 					this.rbtnQuantita2.Checked = true;

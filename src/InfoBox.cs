@@ -1,0 +1,45 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VelsaRix
+{
+	/// <summary>
+	/// Fenetre d'informations (Aide, A propos, debug)
+	/// </summary>
+	public partial class InfoBox : Form
+	{
+		public InfoBox()
+		{
+			InitializeComponent();
+			Font = new Font(Global.FontNameControl == string.Empty ? Global.DefFontNameControl : Global.FontNameControl,
+				Global.FontSizeControl == 0 ? Global.DefFontSizeControl : Global.FontSizeControl);
+		}
+
+		public RichTextBox TxtRichInfo
+		{
+			get { return txtRichInfo; }
+		}
+
+		void BtnOkClick(object sender, EventArgs e)
+		{
+			Close();
+		}
+	}
+
+	public static class RichTextBoxExtension
+	{
+		/// <summary>
+		/// Ajoute une ligne de texte en couleur, en gras si demande
+		/// </summary>
+		public static void AppendText(this RichTextBox box, string strText, Color color, bool bGras)
+		{
+			box.SelectionStart = box.TextLength;
+			box.SelectionLength = 0;
+			box.SelectionColor = color;
+			box.SelectionFont = new Font(box.Font, bGras ? FontStyle.Bold : FontStyle.Regular);
+			box.AppendText(strText + Environment.NewLine);
+			box.SelectionColor = box.ForeColor;
+		}
+	}
+}
