@@ -1,13 +1,106 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace VelsaRix
 {
+	/// <summary>
+	/// Teglia rettangolare : peso dell'impasto = lunghezza x larghezza x carico x (1 + maggiorazione %)
+	/// </summary>
 	public partial class TegliaBox : Form
 	{
+		// carico in g/cm2, ricordato per la sessione
+		private static double m_dblCaricoUltimo = 0.55;
+
+		private double m_dblPeso;
+
+		public TegliaBox()
+		{
+			InitializeComponent();
+			DialogTesti.AppliqueFont(this);
+			lblPeso.Font = new Font(Font, FontStyle.Bold);
+			DialogTesti.Testo(this, "DlgTegliaTitolo");
+			DialogTesti.Testo(lblLunghezza, "DlgTegliaLunghezza");
+			DialogTesti.Testo(lblLarghezza, "DlgTegliaLarghezza");
+			DialogTesti.Testo(lblCarico, "DlgTegliaCarico");
+			DialogTesti.Testo(lblMajorPc, "DlgTegliaMajorPc");
+			DialogTesti.Testo(lblPesoTitolo, "DlgTegliaPeso");
+			DialogTesti.Testo(btnAnnulla, "DlgAnnulla");
+			txtCarico.Text = m_dblCaricoUltimo.ToString();
+		}
+
+		public static double CalcolaPeso(double dblLunghezza, double dblLarghezza, double dblCarico, double dblMajorPc)
+		{
+			return Math.Round(dblLunghezza * dblLarghezza * dblCarico * (1 + dblMajorPc / 100.0));
+		}
+
+		/// <summary>
+		/// Peso dai campi della finestra ; false (e il primo campo errato) se un valore non e valido
+		/// </summary>
+		public bool CalcolaPeso(ref double dblPeso, ref TextBox txtErrato)
+		{
+			double dblLunghezza = 0, dblLarghezza = 0, dblCarico = 0, dblMajorPc = 0;
+			txtErrato = null;
+			if (!LeggiValore(txtLunghezza, ref dblLunghezza)) txtErrato = txtLunghezza;
+			else if (!LeggiValore(txtLarghezza, ref dblLarghezza)) txtErrato = txtLarghezza;
+			else if (!LeggiValore(txtCarico, ref dblCarico)) txtErrato = txtCarico;
+			else if (!LeggiValore(txtMajorPc, ref dblMajorPc)) txtErrato = txtMajorPc;
+			if (txtErrato != null)
+				return false;
+			dblPeso = CalcolaPeso(dblLunghezza, dblLarghezza, dblCarico, dblMajorPc);
+			return true;
+		}
+
+		private static bool LeggiValore(TextBox txt, ref double dbl)
+		{
+			if (!double.TryParse(txt.Text, out dbl) || dbl < 0)
+				return false;
+			return true;
+		}
+
+		/// <summary>
+		/// Affiche la fenetre ; les valeurs ne reviennent que sur OK
+		/// </summary>
 		public bool ShowD(ref double dblPeso, ref double dblLunghezza, ref double dblLarghezza, ref double dblMajorPc)
 		{
-			throw new NotImplementedException();
+			txtLunghezza.Text = dblLunghezza.ToString();
+			txtLarghezza.Text = dblLarghezza.ToString();
+			txtMajorPc.Text = dblMajorPc.ToString();
+			if (ShowDialog() != DialogResult.OK)
+				return false;
+			dblPeso = m_dblPeso;
+			dblLunghezza = Convert.ToDouble(txtLunghezza.Text);
+			dblLarghezza = Convert.ToDouble(txtLarghezza.Text);
+			dblMajorPc = Convert.ToDouble(txtMajorPc.Text);
+			m_dblCaricoUltimo = Convert.ToDouble(txtCarico.Text);
+			return true;
+		}
+
+		void OnTxtValoreTextChanged(object sender, EventArgs e)
+		{
+			TextBox txtErrato = null;
+			if (CalcolaPeso(ref m_dblPeso, ref txtErrato))
+			{
+				lblPeso.Text = m_dblPeso.ToString() + " g";
+				lblPeso.ForeColor = Color.Blue;
+			}
+			else
+			{
+				lblPeso.Text = "?";
+				lblPeso.ForeColor = Color.Red;
+			}
+		}
+
+		void BtnOkClick(object sender, EventArgs e)
+		{
+			TextBox txtErrato = null;
+			if (!CalcolaPeso(ref m_dblPeso, ref txtErrato))
+			{
+				MessageBox.Show(this, txtErrato.Text + ": " + Global.RmStrings.GetString("MsgErrFormatNonOk"));
+				txtErrato.Focus();
+				return;
+			}
+			DialogResult = DialogResult.OK;
 		}
 	}
 }
