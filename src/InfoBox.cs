@@ -34,12 +34,15 @@ namespace VelsaRix
 		/// </summary>
 		public static void AppendText(this RichTextBox box, string strText, Color color, bool bGras)
 		{
-			box.SelectionStart = box.TextLength;
-			box.SelectionLength = 0;
+			// Sous Mono, les couleurs ne sont retenues qu'une fois le controle cree
+			if (!box.IsHandleCreated && box.Handle == IntPtr.Zero)
+				return;
+			int nDebut = box.TextLength;
+			box.AppendText(strText + Environment.NewLine);
+			box.Select(nDebut, strText.Length);
 			box.SelectionColor = color;
 			box.SelectionFont = new Font(box.Font, bGras ? FontStyle.Bold : FontStyle.Regular);
-			box.AppendText(strText + Environment.NewLine);
-			box.SelectionColor = box.ForeColor;
+			box.Select(box.TextLength, 0);
 		}
 	}
 }

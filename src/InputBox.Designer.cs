@@ -57,6 +57,8 @@ namespace VelsaRix
 			this.btnAnnulla.Text = "Annulla";
 			this.btnAnnulla.UseVisualStyleBackColor = true;
 			this.CancelButton = this.btnAnnulla;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(600, 450);
 			this.Controls.Add(this.lblIstruzioni);
 			this.Controls.Add(this.txtContenu);

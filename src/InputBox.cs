@@ -12,10 +12,10 @@ namespace VelsaRix
 		public InputBox()
 		{
 			InitializeComponent();
-			DialogTesti.AppliqueFont(this);
-			DialogTesti.Testo(this, "DlgInputTitolo");
-			DialogTesti.Testo(lblIstruzioni, "DlgInputIstruzioni");
-			DialogTesti.Testo(btnAnnulla, "DlgAnnulla");
+			DialogComune.AppliqueFont(this);
+			DialogComune.Testo(this, "DlgInputTitolo");
+			DialogComune.Testo(lblIstruzioni, "DlgInputIstruzioni");
+			DialogComune.Testo(btnAnnulla, "DlgAnnulla");
 		}
 
 		/// <summary>
@@ -25,7 +25,7 @@ namespace VelsaRix
 		{
 			txtContenu.Text = strContenu ?? string.Empty;
 			btnOk.Enabled = txtContenu.TextLength > 0;
-			if (ShowDialog() != DialogResult.OK)
+			if (DialogComune.ShowModale(this) != DialogResult.OK)
 				return false;
 			strContenu = txtContenu.Text;
 			return true;
@@ -40,8 +40,19 @@ namespace VelsaRix
 	/// <summary>
 	/// Police et textes traduits des boites de dialogue (InputBox, TegliaBox, TempisticheBox)
 	/// </summary>
-	internal static class DialogTesti
+	internal static class DialogComune
 	{
+		/// <summary>
+		/// Proprietaire explicite : sans lui Mono ne centre pas sur la fenetre principale
+		/// </summary>
+		public static DialogResult ShowModale(Form form)
+		{
+			Form owner = Form.ActiveForm;
+			if ((owner == null || owner == form) && Application.OpenForms.Count > 0)
+				owner = Application.OpenForms[0];
+			return owner == null || owner == form ? form.ShowDialog() : form.ShowDialog(owner);
+		}
+
 		public static void AppliqueFont(Form form)
 		{
 			string strNome = string.IsNullOrEmpty(Global.FontNameControl) ? Global.DefFontNameControl : Global.FontNameControl;

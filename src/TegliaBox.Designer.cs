@@ -101,6 +101,8 @@ namespace VelsaRix
 			this.btnAnnulla.UseVisualStyleBackColor = true;
 			this.AcceptButton = this.btnOk;
 			this.CancelButton = this.btnAnnulla;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(310, 232);
 			this.Controls.Add(this.lblLunghezza);
 			this.Controls.Add(this.txtLunghezza);

@@ -17,15 +17,15 @@ namespace VelsaRix
 		public TegliaBox()
 		{
 			InitializeComponent();
-			DialogTesti.AppliqueFont(this);
+			DialogComune.AppliqueFont(this);
 			lblPeso.Font = new Font(Font, FontStyle.Bold);
-			DialogTesti.Testo(this, "DlgTegliaTitolo");
-			DialogTesti.Testo(lblLunghezza, "DlgTegliaLunghezza");
-			DialogTesti.Testo(lblLarghezza, "DlgTegliaLarghezza");
-			DialogTesti.Testo(lblCarico, "DlgTegliaCarico");
-			DialogTesti.Testo(lblMajorPc, "DlgTegliaMajorPc");
-			DialogTesti.Testo(lblPesoTitolo, "DlgTegliaPeso");
-			DialogTesti.Testo(btnAnnulla, "DlgAnnulla");
+			DialogComune.Testo(this, "DlgTegliaTitolo");
+			DialogComune.Testo(lblLunghezza, "DlgTegliaLunghezza");
+			DialogComune.Testo(lblLarghezza, "DlgTegliaLarghezza");
+			DialogComune.Testo(lblCarico, "DlgTegliaCarico");
+			DialogComune.Testo(lblMajorPc, "DlgTegliaMajorPc");
+			DialogComune.Testo(lblPesoTitolo, "DlgTegliaPeso");
+			DialogComune.Testo(btnAnnulla, "DlgAnnulla");
 			txtCarico.Text = m_dblCaricoUltimo.ToString();
 		}
 
@@ -66,7 +66,7 @@ namespace VelsaRix
 			txtLunghezza.Text = dblLunghezza.ToString();
 			txtLarghezza.Text = dblLarghezza.ToString();
 			txtMajorPc.Text = dblMajorPc.ToString();
-			if (ShowDialog() != DialogResult.OK)
+			if (DialogComune.ShowModale(this) != DialogResult.OK)
 				return false;
 			dblPeso = m_dblPeso;
 			dblLunghezza = Convert.ToDouble(txtLunghezza.Text);

@@ -140,6 +140,8 @@ namespace VelsaRix
 			this.colOre.Width = 120;
 			this.colOre.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.CancelButton = this.btnAnnulla;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(460, 376);
 			this.Controls.Add(this.lblOreFase);
 			this.Controls.Add(this.lblFrigoLibere);

@@ -20,25 +20,25 @@ namespace VelsaRix
 		public TempisticheBox(ref DataTable dtblTempis, double dblOreFase, double dblOreFrigoLibere)
 		{
 			InitializeComponent();
-			DialogTesti.AppliqueFont(this);
+			DialogComune.AppliqueFont(this);
 			m_dtblTempis = dtblTempis;
 			m_dblOreFase = dblOreFase;
 			m_dblOreFrigoLibere = dblOreFrigoLibere;
 			// Mono : les lignes Deleted levent une exception a la lecture
 			m_dtblTempis.AcceptChanges();
 
-			Text = m_dtblTempis.TableName == "Appretto" ? DialogTesti.Testo("DlgTempisAppretto", "Tempistiche appretto")
-				: DialogTesti.Testo("DlgTempisPuntata", "Tempistiche puntata");
-			lblOreFase.Text = DialogTesti.Testo("DlgTempisOreFase", "Ore della fase:") + " " + m_dblOreFase.ToString() + " h";
-			lblFrigoLibere.Text = DialogTesti.Testo("DlgTempisFrigoLibere", "Ore frigo disponibili:") + " " + m_dblOreFrigoLibere.ToString() + " h";
-			DialogTesti.Testo(lblTipo, "DlgTempisTipo");
-			DialogTesti.Testo(lblOre, "DlgTempisOre");
+			Text = m_dtblTempis.TableName == "Appretto" ? DialogComune.Testo("DlgTempisAppretto", "Tempistiche appretto")
+				: DialogComune.Testo("DlgTempisPuntata", "Tempistiche puntata");
+			lblOreFase.Text = DialogComune.Testo("DlgTempisOreFase", "Ore della fase:") + " " + m_dblOreFase.ToString() + " h";
+			lblFrigoLibere.Text = DialogComune.Testo("DlgTempisFrigoLibere", "Ore frigo disponibili:") + " " + m_dblOreFrigoLibere.ToString() + " h";
+			DialogComune.Testo(lblTipo, "DlgTempisTipo");
+			DialogComune.Testo(lblOre, "DlgTempisOre");
 			colTipo.Text = lblTipo.Text;
 			colOre.Text = lblOre.Text;
-			DialogTesti.Testo(btnAggiungi, "DlgTempisAggiungi");
-			DialogTesti.Testo(btnModifica, "DlgTempisModifica");
-			DialogTesti.Testo(btnElimina, "DlgTempisElimina");
-			DialogTesti.Testo(btnAnnulla, "DlgAnnulla");
+			DialogComune.Testo(btnAggiungi, "DlgTempisAggiungi");
+			DialogComune.Testo(btnModifica, "DlgTempisModifica");
+			DialogComune.Testo(btnElimina, "DlgTempisElimina");
+			DialogComune.Testo(btnAnnulla, "DlgAnnulla");
 			lblSomma.Font = new Font(Font, FontStyle.Bold);
 
 			foreach (Global.eTypeTempis eTipo in Enum.GetValues(typeof(Global.eTypeTempis)))
@@ -50,7 +50,7 @@ namespace VelsaRix
 
 		public bool ShowD()
 		{
-			return ShowDialog() == DialogResult.OK;
+			return DialogComune.ShowModale(this) == DialogResult.OK;
 		}
 
 		public void AggiungiRiga(Global.eTypeTempis eTipo, double dblOre)
@@ -130,8 +130,8 @@ namespace VelsaRix
 
 			double dblTotale = GetOreTotali(false);
 			double dblFrigo = GetOreTotali(true);
-			lblSomma.Text = DialogTesti.Testo("DlgTempisSomma", "Somma:") + " " + dblTotale.ToString() + " / " + m_dblOreFase.ToString() + " h"
-				+ "   " + DialogTesti.Testo("DlgTempisFrigo", "Frigo:") + " " + dblFrigo.ToString() + " h";
+			lblSomma.Text = DialogComune.Testo("DlgTempisSomma", "Somma:") + " " + dblTotale.ToString() + " / " + m_dblOreFase.ToString() + " h"
+				+ "   " + DialogComune.Testo("DlgTempisFrigo", "Frigo:") + " " + dblFrigo.ToString() + " h";
 			string strErr = string.Empty;
 			lblSomma.ForeColor = m_dtblTempis.Rows.Count == 0 ? ForeColor : (Controlla(ref strErr) ? Color.Green : Color.Red);
 			AggiornaBottoni();
