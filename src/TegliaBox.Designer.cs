@@ -81,6 +81,7 @@ namespace VelsaRix
 			this.lblPeso.ForeColor = System.Drawing.Color.Blue;
 			this.lblPeso.Location = new System.Drawing.Point(196, 146);
 			this.lblPeso.Name = "lblPeso";
+			this.lblPeso.Padding = new System.Windows.Forms.Padding(0, 0, 4, 0);
 			this.lblPeso.Size = new System.Drawing.Size(100, 26);
 			this.lblPeso.TabIndex = 15;
 			this.lblPeso.Text = "0 g";

@@ -93,12 +93,20 @@ namespace VelsaRix
 			return Calc.CheckTableTempis(m_dtblTempis, m_dblOreFase, m_dblOreFrigoLibere, ref strErr);
 		}
 
+		/// <summary>
+		/// Mono rend la colonne enum en Int32
+		/// </summary>
+		private static Global.eTypeTempis GetTipo(DataRow row)
+		{
+			return (Global.eTypeTempis)Convert.ToInt32(row["Tipo"]);
+		}
+
 		private double GetOreTotali(bool bFrigo)
 		{
 			double dblOre = 0;
 			foreach (DataRow row in m_dtblTempis.Rows)
 			{
-				if (!bFrigo || (Global.eTypeTempis)row["Tipo"] == Global.eTypeTempis.Frigo)
+				if (!bFrigo || GetTipo(row) == Global.eTypeTempis.Frigo)
 					dblOre += Convert.ToDouble(row["Ore"]);
 			}
 			return dblOre;
@@ -117,7 +125,7 @@ namespace VelsaRix
 			{
 				DataRow row = m_dtblTempis.Rows[i];
 				ListViewItem item = new ListViewItem((i + 1).ToString());
-				item.SubItems.Add(row["Tipo"].ToString());
+				item.SubItems.Add(GetTipo(row).ToString());
 				item.SubItems.Add(Convert.ToDouble(row["Ore"]).ToString());
 				lvwTempis.Items.Add(item);
 			}
@@ -166,7 +174,7 @@ namespace VelsaRix
 			int nRiga = GetRigaSelezionata();
 			if (nRiga >= 0 && nRiga < m_dtblTempis.Rows.Count)
 			{
-				cboTipo.SelectedItem = (Global.eTypeTempis)m_dtblTempis.Rows[nRiga]["Tipo"];
+				cboTipo.SelectedItem = GetTipo(m_dtblTempis.Rows[nRiga]);
 				txtOre.Text = Convert.ToDouble(m_dtblTempis.Rows[nRiga]["Ore"]).ToString();
 			}
 			AggiornaBottoni();

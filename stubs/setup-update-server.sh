@@ -49,8 +49,9 @@ if ! running; then
 		> "$state/server.log" 2>&1 &
 	echo $! > "$state/server.pid"
 fi
+get() { python3 -c 'import sys, urllib.request; print(urllib.request.urlopen(sys.argv[1], timeout=5).read().decode().strip())' "$url"; }
 i=0
-until curl -fsS "$url" >/dev/null 2>&1; do
+until get >/dev/null 2>&1; do
 	i=$((i + 1))
 	if [ $i -ge 50 ] || ! running; then
 		echo "update server stand-in does not answer; see $state/server.log" >&2
@@ -58,4 +59,4 @@ until curl -fsS "$url" >/dev/null 2>&1; do
 	fi
 	sleep 0.2
 done
-echo "update server stand-in: $url serves $(curl -fsS "$url")"
+echo "update server stand-in: $url serves $(get)"

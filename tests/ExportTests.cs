@@ -93,33 +93,36 @@ namespace VelsaRix.Tests
 			Global.MailCc = strCc;
 		}
 
+		private static string DecodificaQp(string strQp)
+		{
+			var ms = new MemoryStream();
+			byte[] bytes = Encoding.ASCII.GetBytes(Regex.Replace(strQp, "=\r?\n", ""));
+			for (int i = 0; i < bytes.Length; i++)
+			{
+				if (bytes[i] == '=' && i + 2 < bytes.Length)
+				{
+					ms.WriteByte(Convert.ToByte(Encoding.ASCII.GetString(bytes, i + 1, 2), 16));
+					i += 2;
+				}
+				else
+					ms.WriteByte(bytes[i]);
+			}
+			return Encoding.UTF8.GetString(ms.ToArray());
+		}
+
 		// Sujet et corps du message tel que Mono l'encode (base64 ou quoted-printable, UTF-8)
 		private static string Decodifica(string strMail)
 		{
-			string strTesto = Regex.Replace(strMail, @"=\?utf-8\?([BQ])\?([^?]*)\?=", m => m.Groups[1].Value == "B"
-				? Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[2].Value))
-				: m.Groups[2].Value.Replace('_', ' '), RegexOptions.IgnoreCase);
 			int nCorpo = strMail.IndexOf("\n\n", StringComparison.Ordinal);
+			string strTeste = Regex.Replace(strMail.Substring(0, nCorpo), @"=\?utf-8\?([BQ])\?([^?]*)\?=", m => m.Groups[1].Value.ToUpper() == "B"
+				? Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[2].Value))
+				: DecodificaQp(m.Groups[2].Value.Replace('_', ' ')), RegexOptions.IgnoreCase);
 			string strCorpo = strMail.Substring(nCorpo + 2);
-			if (Regex.IsMatch(strMail, @"Content-Transfer-Encoding:\s*base64", RegexOptions.IgnoreCase))
+			if (Regex.IsMatch(strTeste, @"Content-Transfer-Encoding:\s*base64", RegexOptions.IgnoreCase))
 				strCorpo = Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(strCorpo, @"\s", "")));
-			else if (Regex.IsMatch(strMail, @"Content-Transfer-Encoding:\s*quoted-printable", RegexOptions.IgnoreCase))
-			{
-				byte[] bytes = Encoding.ASCII.GetBytes(Regex.Replace(strCorpo, "=\r?\n", ""));
-				var ms = new MemoryStream();
-				for (int i = 0; i < bytes.Length; i++)
-				{
-					if (bytes[i] == '=' && i + 2 < bytes.Length)
-					{
-						ms.WriteByte(Convert.ToByte(Encoding.ASCII.GetString(bytes, i + 1, 2), 16));
-						i += 2;
-					}
-					else
-						ms.WriteByte(bytes[i]);
-				}
-				strCorpo = Encoding.UTF8.GetString(ms.ToArray());
-			}
-			return strTesto + "\n" + strCorpo;
+			else if (Regex.IsMatch(strTeste, @"Content-Transfer-Encoding:\s*quoted-printable", RegexOptions.IgnoreCase))
+				strCorpo = DecodificaQp(strCorpo);
+			return strTeste + "\n" + strCorpo;
 		}
 
 		[Fact]
@@ -142,6 +145,7 @@ namespace VelsaRix.Tests
 				}
 				Calc calc = new Calc();
 				RiempiRisultati(calc);
+				calc.m_strNomeRicetta = "Pala romana è croccante";
 				ImpostaMail("127.0.0.1", nPorta, "pizzaiolo@example.org", "forno@example.org");
 				string strErr = string.Empty;
 				Assert.True(calc.EnvoyerMessage(ref strErr), strErr);
@@ -156,7 +160,7 @@ namespace VelsaRix.Tests
 				}
 				Assert.Single(mails);
 				string strMail = Decodifica(File.ReadAllText(mails[0]));
-				Assert.Matches(@"(?m)^Subject: VelsaRix - Margherita Teglia\s*$", strMail);
+				Assert.Matches(@"(?m)^Subject: VelsaRix - Pala romana è croccante\s*$", strMail);
 				Assert.Contains("X-RcptTo: pizzaiolo@example.org, forno@example.org", strMail);
 				Assert.Contains("velsarix@example.org", strMail);
 				foreach (object[] riga in m_Righe)

@@ -8,7 +8,7 @@ using Xunit;
 namespace VelsaRix.Tests
 {
 	/// <summary>
-	/// The jobs that need the stand-ins of stubs/: the screenshot (BitBlt of gdi32.dll) and the
+	/// The jobs that need hosts outside the program: the screenshot (BitBlt of gdi32.dll, which Mono maps to libgdiplus) and the
 	/// update check (the update server stand-in, started by .ci/run serving 4.0).
 	/// </summary>
 	public class StubTests
