@@ -140,16 +140,16 @@ namespace VelsaRix
 			{
 				if (this.m_dblNumeroPanielli1 < 0 || this.m_dblNumeroPanielli2 < 0 || this.m_dblNumeroPanielli3 < 0
 					|| this.m_dblPesoPaniello1 < 0 || this.m_dblPesoPaniello2 < 0 || this.m_dblPesoPaniello3 < 0 || this.GetImpastoPanielli() <= 0)
-					strMsg += Res("MsgErrPanielli") + Environment.NewLine;
+					strMsg += Res("MsgErrPanielli") + " ";
 			}
 			else if (!(this.m_dblFarina > 0))
-				strMsg += Res("MsgErrFarina") + Environment.NewLine;
+				strMsg += Res("MsgErrFarina") + " ";
 			if (strMsg == string.Empty && (!(this.m_dblIdro > 0) || double.IsInfinity(this.m_dblIdro)))
-				strMsg += Res("MsgErrIdro") + Environment.NewLine;
+				strMsg += Res("MsgErrIdro") + " ";
 			if (this.m_dblPuntataOre < 0 || this.m_dblApprettoOre < 0 || this.m_dblPuntataOre + this.m_dblApprettoOre <= 0)
-				strMsg += Res("MsgErrOre") + Environment.NewLine;
+				strMsg += Res("MsgErrOre") + " ";
 			if (this.m_dblTemperatura < 15 || this.m_dblTemperatura > 35)
-				strMsg += Res("MsgErrTemperature") + Environment.NewLine;
+				strMsg += Res("MsgErrTemperature") + " ";
 			if (strMsg != string.Empty)
 			{
 				strErr += strMsg;
@@ -169,14 +169,14 @@ namespace VelsaRix
 			this.m_bCalculIsOk = false;
 
 			if (this.m_dblFrigoOre < 0 || this.m_dblFrigoOre > this.m_dblPuntataOre + this.m_dblApprettoOre)
-				strMsg += Res("MsgErrFrigoOre") + Environment.NewLine;
+				strMsg += Res("MsgErrFrigoOre") + " ";
 			else if (!this.m_bPresetLievito && (dblOreEquiv < 2 || dblOreEquiv > 120 || this.m_dblSaleLitro < 0 || this.m_dblSaleLitro > 100
 				|| this.m_dblGrassiLitro < 0 || this.m_dblGrassiLitro > 200 || (this.m_bCalculChaleur ? this.m_dblCoefCalcoloAT : this.m_dblCoefCalcolo) <= 0))
-				strMsg += Res("MsgErrDominioFormula") + Environment.NewLine;
+				strMsg += Res("MsgErrDominioFormula") + " ";
 			if (this.m_bPresetLievito && !((Global.TypeCalcul == Global.eTypeCalcul.Farina ? this.m_dblLievKilo : this.m_dblLievLitro) > 0))
-				strMsg += Res("MsgErrLievPreset") + Environment.NewLine;
+				strMsg += Res("MsgErrLievPreset") + " ";
 			if (Global.LievitoFS == Global.eLievito.LdbS && !(this.m_dblRapportoLievFS > 0))
-				strMsg += Res("MsgErrRapportoFS") + Environment.NewLine;
+				strMsg += Res("MsgErrRapportoFS") + " ";
 
 			this.CalcolaBase(ref dblFarina, ref dblAcqua, ref dblSale, ref dblGrassi, ref dblLievito);
 			double dblImpasto = dblFarina + dblAcqua + dblSale + dblGrassi + dblLievito;
@@ -193,7 +193,7 @@ namespace VelsaRix
 			double dblPreSale = dblPreFarina * this.m_dblPreimpSale / 100.0;
 			if (this.m_dblPreimpFarina < 0 || this.m_dblPreimpAcqua < 0 || this.m_dblPreimpSale < 0 || this.m_dblPreimpFarina > 100
 				|| dblPreAcqua > dblAcqua + 0.001 || dblPreSale > dblSale + 0.001)
-				strMsg += Res("MsgErrPreimpasto") + Environment.NewLine;
+				strMsg += Res("MsgErrPreimpasto") + " ";
 
 			if (strMsg != string.Empty)
 			{
@@ -293,7 +293,7 @@ namespace VelsaRix
 			foreach (DataRow row in dtblTempis.Rows)
 			{
 				double dblOre = Convert.ToDouble(row["Ore"]);
-				this.AggiungiRiga("   " + strFase + " - " + row["Tipo"].ToString(), dtInizio.ToString("ddd dd/MM HH:mm", ci) + " (" + dblOre.ToString() + " h)", Global.eTypeLigne.Normal);
+				this.AggiungiRiga("   " + strFase + " - " + ((Global.eTypeTempis)Convert.ToInt32(row["Tipo"])).ToString(), dtInizio.ToString("ddd dd/MM HH:mm", ci) + " (" + dblOre.ToString() + " h)", Global.eTypeLigne.Normal);
 				dtInizio = dtInizio.AddHours(dblOre);
 			}
 		}

@@ -71,11 +71,15 @@ namespace VelsaRix
 						strStyle = string.Empty;
 						break;
 				}
-				string strLibelle = Convert.ToString(row["LibHtml"]);
-				if (strLibelle == string.Empty)
-					strLibelle = WebUtility.HtmlEncode(Convert.ToString(row["Libelle"]));
-				sb.AppendLine("<tr" + strStyle + "><td style=\"border:1px solid #999\">" + strLibelle
-					+ "</td><td style=\"border:1px solid #999\">" + WebUtility.HtmlEncode(Convert.ToString(row["Valeur"])) + "</td></tr>");
+				// LibHtml est la ligne complete en HTML (libelle en gras : valeur)
+				string strLigne = Convert.ToString(row["LibHtml"]);
+				if (strLigne == string.Empty)
+				{
+					string strValeur = Convert.ToString(row["Valeur"]);
+					strLigne = "<b>" + WebUtility.HtmlEncode(Convert.ToString(row["Libelle"])) + "</b>"
+						+ ((strValeur == string.Empty) ? string.Empty : ": " + WebUtility.HtmlEncode(strValeur));
+				}
+				sb.AppendLine("<tr" + strStyle + "><td style=\"border:1px solid #999\">" + strLigne + "</td></tr>");
 			}
 			sb.AppendLine("</table>");
 			sb.AppendLine("</body></html>");

@@ -301,12 +301,12 @@ namespace VelsaRix
 				return true;
 			if (Math.Abs(GetOreTempis(dtbl, false) - dblOre) > 0.001)
 			{
-				strErr += Global.RmStrings.GetString("MsgErrTempisSomma") + " " + dblOre.ToString() + "h (" + dtbl.TableName + ")" + Environment.NewLine;
+				strErr += Global.RmStrings.GetString("MsgErrTempisSomma") + " " + dblOre.ToString() + "h (" + dtbl.TableName + ") ";
 				return false;
 			}
 			if (GetOreTempis(dtbl, true) > dblFrigoLibere + 0.001)
 			{
-				strErr += Global.RmStrings.GetString("MsgErrTempisFrigo") + " " + dblFrigoLibere.ToString() + "h (" + dtbl.TableName + ")" + Environment.NewLine;
+				strErr += Global.RmStrings.GetString("MsgErrTempisFrigo") + " " + dblFrigoLibere.ToString() + "h (" + dtbl.TableName + ") ";
 				return false;
 			}
 			return true;

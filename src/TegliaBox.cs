@@ -5,11 +5,11 @@ using System.Windows.Forms;
 namespace VelsaRix
 {
 	/// <summary>
-	/// Teglia rettangolare : peso dell'impasto = lunghezza x larghezza x carico x (1 + maggiorazione %)
+	/// Plaque rectangulaire : poids de pate = longueur x largeur x charge x (1 + majoration %)
 	/// </summary>
 	public partial class TegliaBox : Form
 	{
-		// carico in g/cm2, ricordato per la sessione
+		// charge en g/cm2, gardee pour la session
 		private static double m_dblCaricoUltimo = 0.55;
 
 		private double m_dblPeso;
@@ -35,7 +35,7 @@ namespace VelsaRix
 		}
 
 		/// <summary>
-		/// Peso dai campi della finestra ; false (e il primo campo errato) se un valore non e valido
+		/// Poids depuis les champs ; false (et le premier champ errone) si une valeur n'est pas valide
 		/// </summary>
 		public bool CalcolaPeso(ref double dblPeso, ref TextBox txtErrato)
 		{

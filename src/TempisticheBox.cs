@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace VelsaRix
 {
 	/// <summary>
-	/// Tempistiche dettagliate di una fase : righe TA / Frigo con le ore
+	/// Horaires detailles d'une phase : lignes TA / Frigo avec leurs heures
 	/// </summary>
 	public partial class TempisticheBox : Form
 	{
@@ -15,7 +15,7 @@ namespace VelsaRix
 		private double m_dblOreFrigoLibere;
 
 		/// <summary>
-		/// La tabella e modificata direttamente : il chiamante ne tiene una copia per Annulla
+		/// La table est modifiee directement : l'appelant en garde une copie pour Annuler
 		/// </summary>
 		public TempisticheBox(ref DataTable dtblTempis, double dblOreFase, double dblOreFrigoLibere)
 		{
@@ -38,6 +38,8 @@ namespace VelsaRix
 			DialogComune.Testo(btnAggiungi, "DlgTempisAggiungi");
 			DialogComune.Testo(btnModifica, "DlgTempisModifica");
 			DialogComune.Testo(btnElimina, "DlgTempisElimina");
+			DialogComune.Testo(btnSu, "DlgTempisSu");
+			DialogComune.Testo(btnGiu, "DlgTempisGiu");
 			DialogComune.Testo(btnAnnulla, "DlgAnnulla");
 			lblSomma.Font = new Font(Font, FontStyle.Bold);
 
@@ -46,6 +48,12 @@ namespace VelsaRix
 			cboTipo.SelectedIndex = 0;
 			AggiornaLista(-1);
 			txtOre.Text = GetOreRestanti().ToString();
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			colOre.Width = Math.Max(60, lvwTempis.ClientSize.Width - colNumero.Width - colTipo.Width - 4);
 		}
 
 		public bool ShowD()

@@ -89,6 +89,7 @@ namespace VelsaRix.Tests
 		{
 			var calc = new Calc();
 			calc.m_dblPuntataOre = 10;
+			calc.m_dblFrigoOre = 8;
 			calc.m_dtblTempisPuntata.Rows.Add(Global.eTypeTempis.TA, 4.0);
 			calc.m_dtblTempisPuntata.Rows.Add(Global.eTypeTempis.Frigo, 3.0);
 			calc.m_dtblTempisPuntata.AcceptChanges();

@@ -17,16 +17,22 @@ namespace VelsaRix.Tests
 	/// </summary>
 	public class ExportTests
 	{
-		// Libelle, Valeur, Type, LibHtml
+		// Libelle, Valeur, Type, LibHtml (la ligne en HTML, comme GenererTableResult la remplit)
 		private static readonly object[][] m_Righe = {
-			new object[] { "Impasto", "Napoletana 48h", Global.eTypeLigne.Titre, "Impasto" },
-			new object[] { "Farina", "1034 g", Global.eTypeLigne.Normal, "Farina" },
-			new object[] { "Acqua (H2O)", "703 g", Global.eTypeLigne.Normal, "Acqua (H<sub>2</sub>O)" },
-			new object[] { "Lievito (F)", "1.27 g < 2 g", Global.eTypeLigne.Normal, "Lievito <i>(F)</i>" },
-			new object[] { "Biga", "farina 414 g", Global.eTypeLigne.PreImpasto, "Biga" },
-			new object[] { "Orario", "sabato 19:30", Global.eTypeLigne.EnTete, "Orario" },
-			new object[] { "Formula 2, coefficiente 61.3", "", Global.eTypeLigne.Normal, "Formula 2, coefficiente 61.3" }
+			new object[] { "Impasto", "Napoletana 48h", Global.eTypeLigne.Titre, "<b>Impasto</b>: Napoletana 48h" },
+			new object[] { "Farina", "1034 g", Global.eTypeLigne.Normal, "<b>Farina</b>: 1034 g" },
+			new object[] { "Acqua (H2O)", "703 g", Global.eTypeLigne.Normal, "<b>Acqua (H<sub>2</sub>O)</b>: 703 g" },
+			new object[] { "Lievito (F)", "1.27 g < 2 g", Global.eTypeLigne.Normal, string.Empty },
+			new object[] { "Biga", "farina 414 g", Global.eTypeLigne.PreImpasto, "<b>Biga</b>: farina 414 g" },
+			new object[] { "Orario", "sabato 19:30", Global.eTypeLigne.EnTete, "<b>Orario</b>: sabato 19:30" },
+			new object[] { "Formula 2, coefficiente 61.3", "", Global.eTypeLigne.Normal, "<b>Formula 2, coefficiente 61.3</b>" }
 		};
+
+		private static string RigaHtml(object[] riga)
+		{
+			string strLib = (string)riga[3];
+			return (strLib != string.Empty) ? strLib : "<b>" + riga[0] + "</b>: " + WebUtility.HtmlEncode((string)riga[1]);
+		}
 
 		private static void RiempiRisultati(Calc calc)
 		{
@@ -52,13 +58,12 @@ namespace VelsaRix.Tests
 				{
 					Assert.Contains((string)riga[0], strTesto);
 					Assert.Contains((string)riga[1], strTesto);
-					Assert.Contains(">" + riga[3] + "</td><td", strHtml);
-					Assert.Contains(">" + WebUtility.HtmlEncode((string)riga[1]) + "</td></tr>", strHtml);
+					Assert.Contains("<td style=\"border:1px solid #999\">" + RigaHtml(riga) + "</td></tr>", strHtml);
 				}
 				Assert.Contains("Farina       1034 g", strTesto);
 				Assert.Contains("<h2>Margherita Teglia</h2>", strHtml);
-				Assert.Contains("<tr style=\"background-color:#FAFAD2\"><td style=\"border:1px solid #999\">Biga</td>", strHtml);
-				Assert.Contains("1.27 g &lt; 2 g", strHtml);
+				Assert.Contains("<tr style=\"background-color:#FAFAD2\"><td style=\"border:1px solid #999\"><b>Biga</b>", strHtml);
+				Assert.Contains("<b>Lievito (F)</b>: 1.27 g &lt; 2 g", strHtml);
 
 				// Import/Export -> copia risultati come testo / HTML
 				Helper.Click(form, "OnItmRisultCopiaTestoClick");
@@ -164,10 +169,7 @@ namespace VelsaRix.Tests
 				Assert.Contains("X-RcptTo: pizzaiolo@example.org, forno@example.org", strMail);
 				Assert.Contains("velsarix@example.org", strMail);
 				foreach (object[] riga in m_Righe)
-				{
-					Assert.Contains((string)riga[3], strMail);
-					Assert.Contains(WebUtility.HtmlEncode((string)riga[1]), strMail);
-				}
+					Assert.Contains(RigaHtml(riga), strMail);
 
 				// Senza destinatario, o server che rifiuta la connessione : un messaggio, nessuna eccezione
 				ImpostaMail("127.0.0.1", nPorta, " ", string.Empty);
