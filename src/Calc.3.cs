@@ -43,22 +43,18 @@ namespace VelsaRix
 
 		public Int16 ChargerDonnees(string strPath, ref string strErr)
 		{
+			string strXml;
 			try
 			{
-				using (XmlReader r = XmlReader.Create(strPath, ParametriLettura()))
-				{
-					return this.LeggiRicetta(r, ref strErr);
-				}
-			}
-			catch (XmlException ex)
-			{
-				strErr += Global.RmStrings.GetString("MsgErrXmlRicetta") + ex.Message + Environment.NewLine;
+				// Lu comme texte : un XML copie depuis le presse-papiers (declare utf-16) puis enregistre en UTF-8 reste lisible
+				strXml = File.ReadAllText(strPath);
 			}
 			catch (Exception ex)
 			{
 				strErr += Global.RmStrings.GetString("MsgErrFileRicetta") + ex.Message + Environment.NewLine;
+				return 0;
 			}
-			return 0;
+			return this.ImportaRicetta(strXml, ref strErr);
 		}
 
 		public Int16 EnregistrerDonnees(string strPath, ref string strErr)

@@ -22,7 +22,7 @@ namespace VelsaRix
 					nLargeur = Math.Max(nLargeur, Convert.ToString(row["Libelle"]).Length);
 			}
 			if (!string.IsNullOrEmpty(this.m_strNomeRicetta))
-				sb.AppendLine(this.m_strNomeRicetta).AppendLine();
+				sb.AppendLine(this.m_strNomeRicetta).AppendLine(new string('=', this.m_strNomeRicetta.Length));
 			foreach (DataRow row in this.m_dtblResult.Rows)
 			{
 				string strLibelle = Convert.ToString(row["Libelle"]);

@@ -163,12 +163,12 @@ namespace VelsaRix
 					this.txtAcqua2_nome.Text = this.m_Calc.m_strAcqua2Nome;
 					this.UpdateConversioni();
 					this.txtPdr_PcMax.Text = this.m_Calc.m_dblPdrPcMax.ToString();
-					this.nudPdr.Value = Convert.ToDecimal(this.m_Calc.m_dblPdrPc);
 					this.txtRapportoFS.Text = this.m_Calc.m_dblRapportoLievFS.ToString();
 					this.txtPreimpFarina.Text = this.m_Calc.m_dblPreimpFarina.ToString();
 					this.txtPreimpAcqua.Text = this.m_Calc.m_dblPreimpAcqua.ToString();
 					this.txtPreimpSale.Text = this.m_Calc.m_dblPreimpSale.ToString();
 					this.txtPreimpOre.Text = this.m_Calc.m_dblPreimpOre.ToString();
+					this.nudPdr.Value = Convert.ToDecimal(this.m_Calc.m_dblPdrPc);
 				}
 				else
 				{

@@ -60,6 +60,7 @@ namespace VelsaRix.Tests
 					Assert.Contains((string)riga[1], strTesto);
 					Assert.Contains("<td style=\"border:1px solid #999\">" + RigaHtml(riga) + "</td></tr>", strHtml);
 				}
+				Assert.StartsWith("Margherita Teglia" + Environment.NewLine + "=================" + Environment.NewLine, strTesto);
 				Assert.Contains("Farina       1034 g", strTesto);
 				Assert.Contains("<h2>Margherita Teglia</h2>", strHtml);
 				Assert.Contains("<tr style=\"background-color:#FAFAD2\"><td style=\"border:1px solid #999\"><b>Biga</b>", strHtml);

@@ -202,6 +202,14 @@ namespace VelsaRix.Tests
 				Assert.True(nb > 60);
 				Assert.Equal(prima, Valori(form));
 				Assert.True(Helper.Get<RadioButton>(form, "rbtnPresetLievito").Checked);
+
+				// Il testo copiato, salvato in un file UTF-8 (dichiara utf-16), si apre come un file
+				string strPath = Path.Combine(Path.GetTempPath(), "velsarix_j15.xml");
+				File.WriteAllText(strPath, strXml);
+				Helper.Call(form, "Reset");
+				Assert.Equal(nb, calc.ChargerDonnees(strPath, ref strErr));
+				Assert.Equal(string.Empty, strErr);
+				File.Delete(strPath);
 			});
 		}
 
