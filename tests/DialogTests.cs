@@ -1,4 +1,3 @@
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
