@@ -144,8 +144,7 @@ namespace VelsaRix
 			double dblNumero = this.m_dblNumeroPanielli1 + this.m_dblNumeroPanielli2 + this.m_dblNumeroPanielli3;
 			if (dblNumero <= 0)
 				return 0;
-			return Math.Round((this.m_dblNumeroPanielli1 * this.m_dblPesoPaniello1 + this.m_dblNumeroPanielli2 * this.m_dblPesoPaniello2
-				+ this.m_dblNumeroPanielli3 * this.m_dblPesoPaniello3) / dblNumero, 2);
+			return Math.Round(this.GetImpastoPanielli() / dblNumero, 2);
 		}
 
 		#region Conversions farine / eau
@@ -272,7 +271,7 @@ namespace VelsaRix
 		}
 
 		#region Tempistiche
-		private static double GetOreTempis(DataTable dtbl, bool bFrigo)
+		internal static double GetOreTempis(DataTable dtbl, bool bFrigo)
 		{
 			double dblOre = 0;
 			foreach (DataRow row in dtbl.Rows)

@@ -12,8 +12,7 @@ namespace VelsaRix
 		public InfoBox()
 		{
 			InitializeComponent();
-			Font = new Font(Global.FontNameControl == string.Empty ? Global.DefFontNameControl : Global.FontNameControl,
-				Global.FontSizeControl == 0 ? Global.DefFontSizeControl : Global.FontSizeControl);
+			DialogComune.AppliqueFont(this);
 		}
 
 		public RichTextBox TxtRichInfo

@@ -38,7 +38,7 @@ namespace VelsaRix
 	}
 
 	/// <summary>
-	/// Police et textes traduits des boites de dialogue (InputBox, TegliaBox, TempisticheBox)
+	/// Police et textes traduits des boites de dialogue (InfoBox, InputBox, TegliaBox, TempisticheBox)
 	/// </summary>
 	internal static class DialogComune
 	{
@@ -66,14 +66,7 @@ namespace VelsaRix
 		/// </summary>
 		public static string Testo(string strKey, string strDefault)
 		{
-			string str = null;
-			try
-			{
-				str = Global.RmStrings.GetString(strKey);
-			}
-			catch (Exception)
-			{
-			}
+			string str = Global.RmStrings.GetString(strKey);
 			return string.IsNullOrEmpty(str) ? strDefault : str;
 		}
 

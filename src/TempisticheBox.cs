@@ -109,20 +109,9 @@ namespace VelsaRix
 			return (Global.eTypeTempis)Convert.ToInt32(row["Tipo"]);
 		}
 
-		private double GetOreTotali(bool bFrigo)
-		{
-			double dblOre = 0;
-			foreach (DataRow row in m_dtblTempis.Rows)
-			{
-				if (!bFrigo || GetTipo(row) == Global.eTypeTempis.Frigo)
-					dblOre += Convert.ToDouble(row["Ore"]);
-			}
-			return dblOre;
-		}
-
 		private double GetOreRestanti()
 		{
-			return Math.Max(0, m_dblOreFase - GetOreTotali(false));
+			return Math.Max(0, m_dblOreFase - Calc.GetOreTempis(m_dtblTempis, false));
 		}
 
 		private void AggiornaLista(int nSelezione)
@@ -144,8 +133,8 @@ namespace VelsaRix
 				lvwTempis.Items[nSelezione].EnsureVisible();
 			}
 
-			double dblTotale = GetOreTotali(false);
-			double dblFrigo = GetOreTotali(true);
+			double dblTotale = Calc.GetOreTempis(m_dtblTempis, false);
+			double dblFrigo = Calc.GetOreTempis(m_dtblTempis, true);
 			lblSomma.Text = DialogComune.Testo("DlgTempisSomma", "Somma:") + " " + dblTotale.ToString() + " / " + m_dblOreFase.ToString() + " h"
 				+ "   " + DialogComune.Testo("DlgTempisFrigo", "Frigo:") + " " + dblFrigo.ToString() + " h";
 			string strErr = string.Empty;
