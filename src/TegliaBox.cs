@@ -66,14 +66,18 @@ namespace VelsaRix
 			txtLunghezza.Text = dblLunghezza.ToString();
 			txtLarghezza.Text = dblLarghezza.ToString();
 			txtMajorPc.Text = dblMajorPc.ToString();
-			if (DialogComune.ShowModale(this) != DialogResult.OK)
-				return false;
-			dblPeso = m_dblPeso;
-			dblLunghezza = Convert.ToDouble(txtLunghezza.Text);
-			dblLarghezza = Convert.ToDouble(txtLarghezza.Text);
-			dblMajorPc = Convert.ToDouble(txtMajorPc.Text);
-			m_dblCaricoUltimo = Convert.ToDouble(txtCarico.Text);
-			return true;
+			// Liberee a la fermeture : sinon le finaliseur d'une MessageBox (Mono) refait la mise en page de sa proprietaire sans police
+			using (this)
+			{
+				if (DialogComune.ShowModale(this) != DialogResult.OK)
+					return false;
+				dblPeso = m_dblPeso;
+				dblLunghezza = Convert.ToDouble(txtLunghezza.Text);
+				dblLarghezza = Convert.ToDouble(txtLarghezza.Text);
+				dblMajorPc = Convert.ToDouble(txtMajorPc.Text);
+				m_dblCaricoUltimo = Convert.ToDouble(txtCarico.Text);
+				return true;
+			}
 		}
 
 		void OnTxtValoreTextChanged(object sender, EventArgs e)

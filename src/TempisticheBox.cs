@@ -58,7 +58,9 @@ namespace VelsaRix
 
 		public bool ShowD()
 		{
-			return DialogComune.ShowModale(this) == DialogResult.OK;
+			// Liberee a la fermeture, comme TegliaBox
+			using (this)
+				return DialogComune.ShowModale(this) == DialogResult.OK;
 		}
 
 		public void AggiungiRiga(Global.eTypeTempis eTipo, double dblOre)
