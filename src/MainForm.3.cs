@@ -471,7 +471,7 @@ namespace VelsaRix
         /// <summary>
         /// The general temperature is pushed into both the rising and proofing temperature boxes.
         /// Their handlers are detached during the write so that those boxes do not react to the
-        /// copy.
+        /// copy; the calculator's phase temperatures take the same value.
         /// </summary>
         void OnTxtTemperaturaTextChanged(object sender, EventArgs e)
         {
@@ -485,6 +485,7 @@ namespace VelsaRix
             txtTempAppretto.TextChanged -= new EventHandler(OnTxtTempApprettoTextChanged);
             txtTempAppretto.Text = txtTemperatura.Text;
             txtTempAppretto.TextChanged += new EventHandler(OnTxtTempApprettoTextChanged);
+            m_Calc.m_dblPuntataTemp = m_Calc.m_dblApprettoTemp = Convert.ToDouble(txtTemperatura.Text);
             txtTemperatura.ForeColor    = ForeColor;// Pour l'indicateur de changement de modèle.
             txtTemperatura.BackColor    = txtFrigoOre.BackColor;
         }
