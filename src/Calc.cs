@@ -234,7 +234,7 @@ namespace VelsaRix
 					dblPc = 100.0 - this.m_dblFarina2Pc - this.m_dblFarina3Pc;
 					break;
 			}
-			dblPeso = Math.Round(this.m_dblFarina * dblPc / 100.0, 1);
+			dblPeso = Math.Round((this.m_bCalculIsOk ? this.m_dblResFarina : this.m_dblFarina) * dblPc / 100.0, 1);
 			return dblPc;
 		}
 
@@ -247,7 +247,7 @@ namespace VelsaRix
 		public double GetMixAcqueValue(Global.eAcqua eAcqua, ref double dblPeso)
 		{
 			double dblPc = (eAcqua == Global.eAcqua.Acqua2) ? this.m_dblAcqua2Pc : 100.0 - this.m_dblAcqua2Pc;
-			dblPeso = Math.Round(this.m_dblAcqua * dblPc / 100.0, 1);
+			dblPeso = Math.Round((this.m_bCalculIsOk ? this.m_dblResAcqua : this.m_dblAcqua) * dblPc / 100.0, 1);
 			return dblPc;
 		}
 
