@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -47,6 +48,44 @@ namespace VelsaRix.Tests
 		public static void Type(MainForm form, string strTextBox, string strText)
 		{
 			Get<TextBox>(form, strTextBox).Text = strText;
+		}
+
+		/// <summary>
+		/// Riscrive il file di configurazione dei test com'era e rimette Global come all'avvio dei test
+		/// (appSettings, letto una volta, ha ancora i valori di partenza)
+		/// </summary>
+		public static void RipristinaConfig(string strConfig)
+		{
+			File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, strConfig);
+			typeof(Global).GetMethod("InitParams", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			string strMsg = string.Empty;
+			Global.LireConfigLocal(ref strMsg);
+		}
+
+		/// <summary>
+		/// Proprieta di Global come le legge un nuovo avvio (Mono non ricarica appSettings nello stesso AppDomain)
+		/// </summary>
+		public static string[] ConfigRiletta(params string[] strNomi)
+		{
+			AppDomain dominio = AppDomain.CreateDomain("Riletta", null, AppDomain.CurrentDomain.SetupInformation);
+			try
+			{
+				dominio.SetData("Nomi", strNomi);
+				dominio.DoCallBack(LireConfig);
+				return (string[])dominio.GetData("Valori");
+			}
+			finally
+			{
+				AppDomain.Unload(dominio);
+			}
+		}
+
+		private static void LireConfig()
+		{
+			string strMsg = string.Empty;
+			Global.LireConfigLocal(ref strMsg);
+			string[] strNomi = (string[])AppDomain.CurrentDomain.GetData("Nomi");
+			AppDomain.CurrentDomain.SetData("Valori", Array.ConvertAll(strNomi, str => strMsg + typeof(Global).GetProperty(str).GetValue(null)));
 		}
 	}
 }
