@@ -64,15 +64,23 @@ namespace VelsaRix
 		/// </summary>
 		void BtnOkClick(object sender, EventArgs e)
 		{
-			// Each conversion can throw on text that is not a number, or out of range for its
-			// type. Fields assigned before that point keep their new values, while ConfigModified
-			// stays unset and the dialog stays open.
+			// Every number is checked before any value is assigned: a bad one is named and the
+			// dialog stays open with Global unchanged.
+			int n;
+			foreach (TextBox t in new TextBox[] { txtCoeffCalcolo, txtCoeffCalcoloAT, txtNoteMaxLenght, txtRapportoLievFS, txtPort, txtNumPanielli,
+				txtPesoPaniello, txtIdro, txtSaleLitro, txtGrassiLitro, txtTemperatura, txtPuntataOre, txtApprettoOre, txtImpastamento, txtFrigoOre })
+			{
+				if (!CheckValeurs(t) || ((t == txtNoteMaxLenght || t == txtPort) && !int.TryParse(t.Text, out n)))
+				{
+					MessageBox.Show(t.Text + ": " + Global.RmStrings.GetString("MsgErrFormatNonOk"));
+					return;
+				}
+			}
 			Global.CoeffCalcolo = Convert.ToDouble(txtCoeffCalcolo.Text);
 			Global.CoeffCalcoloAT = Convert.ToDouble(txtCoeffCalcoloAT.Text);
 			Global.CalculChaleur = chkCalcoloPerCaldo.Checked;
 			Global.NoteMaxLenght = Convert.ToInt32(txtNoteMaxLenght.Text);
 			// Keeps the note length within 2048..32767: 100 becomes 2048 and 40000 becomes 32767.
-			// Convert.ToInt32 throws on decimal text such as "2048.5".
 			if (Global.NoteMaxLenght < 2048) Global.NoteMaxLenght = 2048;
 			else if (Global.NoteMaxLenght > 32767) Global.NoteMaxLenght = 32767;
 			Global.ForzaConOreFrigo = chkForzaConOreFrigo.Checked;
@@ -80,8 +88,7 @@ namespace VelsaRix
 			Global.NoProxy = chkNoProxy.Checked;
 			Global.RapportoLievFS = Convert.ToDouble(txtRapportoLievFS.Text);
 			Global.MailServer = txtHost.Text;
-			// Int16 holds at most 32767, so a port such as 65535 throws OverflowException here.
-			Global.MailPort = Convert.ToInt16(txtPort.Text);
+			Global.MailPort = Convert.ToInt32(txtPort.Text);
 			Global.EnableSsl = chkSsl.Checked;
 			Global.MailUser = txtUtente.Text;
 			Global.ServerPassword = txtPassword.Text;

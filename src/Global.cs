@@ -919,7 +919,7 @@ namespace VelsaRix
                     CoeffCalcoloAT = fTemp;
                 }
                 MailServer = ConfigurationManager.AppSettings["MailServer"];
-                MailPort = Convert.ToInt16(ConfigurationManager.AppSettings["MailPort"]);
+                MailPort = Convert.ToInt32(ConfigurationManager.AppSettings["MailPort"]);
                 EnableSsl = Convert.ToBoolean(ConfigurationManager.AppSettings["EnableSsl"]);
                 MailUser = ConfigurationManager.AppSettings["MailUser"];
                 MailFrom = ConfigurationManager.AppSettings["MailFrom"];
@@ -1076,7 +1076,7 @@ namespace VelsaRix
             Boolean bNodeExists = false;
             foreach (XmlNode node in element.ChildNodes)
             {
-                if (node.Attributes[0].Value.Equals(strAttribName))
+                if (node.NodeType == XmlNodeType.Element && node.Attributes[0].Value.Equals(strAttribName))
                 {
                     bNodeExists = true;
                     break;
@@ -1105,9 +1105,9 @@ namespace VelsaRix
 
                 for (int i = 0; i < doc.DocumentElement.ChildNodes.Count; i++)
                 {
-                    XmlElement node = (XmlElement)doc.DocumentElement.ChildNodes[i];
+                    XmlElement node = doc.DocumentElement.ChildNodes[i] as XmlElement;
 
-                    if (node.Name.Equals("appSettings"))
+                    if (node != null && node.Name.Equals("appSettings"))
                     {
                         InsertXmlNode(ref doc, ref node, "Zoom");
                         InsertXmlNode(ref doc, ref node, "NumeroPanielli");
@@ -1138,6 +1138,7 @@ namespace VelsaRix
 
                         foreach (XmlNode element in node.ChildNodes)
                         {
+                            if (element.NodeType != XmlNodeType.Element) continue;
                             if (element.Attributes[0].Value.Equals("Langue"))
                             {
                                 element.Attributes[1].Value = Langue.ToString();

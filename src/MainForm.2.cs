@@ -297,6 +297,7 @@ namespace VelsaRix
 			// is closed. Everything has to be appended before this call, because nothing after it
 			// runs while the window is open.
 			boite.ShowDialog();
+			boite.Dispose();
 		}
 		#endregion
 		#endregion

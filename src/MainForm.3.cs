@@ -132,6 +132,7 @@ namespace VelsaRix
             }
             // The dialog is modal, so the menu handler returns only after the help box is closed.
             frmInfoBox.ShowDialog();
+            frmInfoBox.Dispose();
         }
 
         void OnItmAprireClick(object sender, EventArgs e)
@@ -176,6 +177,8 @@ namespace VelsaRix
         {
             ConfigBox frmConfigBox = new ConfigBox();
             frmConfigBox.ShowD();
+            // Liberee de suite : sinon le finaliseur d'une MessageBox (Mono) refait la mise en page de sa proprietaire sans police
+            frmConfigBox.Dispose();
             if (Global.ConfigModified)
             {
                 UpdateData(true);
@@ -343,7 +346,7 @@ namespace VelsaRix
             txtPesoPaniello1.TextChanged += new EventHandler(OnTxtPesoPaniello1TextChanged);
             txtNumeroPanielli1.TextChanged -= new EventHandler(OnTxtNumeroPanielli1TextChanged);
             txtNumeroPanielli1.Text = txtNumeroPanielli.Text;
-            m_Calc.m_dblNumeroPanielli1 = Convert.ToDouble(txtNumeroPanielli.Text);
+            m_Calc.m_dblNumeroPanielli1 = GetValueOrZero(txtNumeroPanielli);
             txtNumeroPanielli1.TextChanged += new EventHandler(OnTxtNumeroPanielli1TextChanged);
             //  En faisant la suite, pas besoin de faire la suite sur Txt_NumeroPanielli1_TextChanged et Txt_PesoPaniello1 !
             txtNumeroPanielli2.TextChanged -= new EventHandler(OnTxtNumeroPanielli2TextChanged);

@@ -129,7 +129,8 @@ namespace VelsaRix {
 		}
 
 		/// <summary>
-		/// Only the name and size are kept in Global. this.Font also becomes the font of child
+		/// Only the name and size are kept in Global, the size without the zoom's points that
+		/// AppliqueFont adds back. this.Font also becomes the font of child
 		/// controls that have none of their own. The menu, results grid and quantity buttons keep
 		/// the fonts set explicitly on them. Any dialog result other than Cancel counts as
 		/// acceptance.
@@ -140,7 +141,7 @@ namespace VelsaRix {
 				this.Font = fontDialog1.Font;
 
 				Global.FontNameControl = fontDialog1.Font.Name;
-				Global.FontSizeControl = fontDialog1.Font.Size;
+				Global.FontSizeControl = fontDialog1.Font.Size - (int)Global.Zoom;
 				Global.ConfigModified = true;
 			}
 		}
@@ -151,7 +152,7 @@ namespace VelsaRix {
 				this.dgvResult.Font = fontDialog1.Font;
 
 				Global.FontNameTxtRes = fontDialog1.Font.Name;
-				Global.FontSizeTxtRes = fontDialog1.Font.Size;
+				Global.FontSizeTxtRes = fontDialog1.Font.Size - (int)Global.Zoom;
 				Global.ConfigModified = true;
 
 				// Taille de la rangée des résultats
@@ -174,7 +175,7 @@ namespace VelsaRix {
 				this.rbtnQuantita2.Font = fontDialog1.Font;
 
 				Global.FontNameRbtn = fontDialog1.Font.Name;
-				Global.FontSizeRbtn = fontDialog1.Font.Size;
+				Global.FontSizeRbtn = fontDialog1.Font.Size - (int)Global.Zoom;
 				Global.ConfigModified = true;
 			}
 		}
@@ -185,7 +186,7 @@ namespace VelsaRix {
 				this.menuStrip1.Font = fontDialog1.Font;
 
 				Global.FontNameMenu = fontDialog1.Font.Name;
-				Global.FontSizeMenu = fontDialog1.Font.Size;
+				Global.FontSizeMenu = fontDialog1.Font.Size - (int)Global.Zoom;
 				Global.ConfigModified = true;
 			}
 		}
@@ -415,6 +416,7 @@ namespace VelsaRix {
 					msg = Global.RmStrings.GetString("MsgImageSaved") + " " + Global.RmStrings.GetString("MsgImageCopied");
 				}
 
+				imgScreen.Dispose();
 				UpdateInfo(msg, true, Color.Blue);
 			} catch (System.Exception ex) {
 				MessageBox.Show(ex.Message);

@@ -665,8 +665,8 @@ namespace VelsaRix
 			Int16 nbFields = 0;
 
 			// The form is copied into the calc object so the suggested file name and the saved
-			// values match the screen; a parse failure does not stop the save.
-			this.UpdateData(false);
+			// values match the screen; a parse failure, already shown, stops the save.
+			if (!this.UpdateData(false)) return;
 			SaveFileDialog file = new SaveFileDialog();
 			file.FileName = m_Calc.m_strNomeRicetta + ".xml";
 			file.Filter = "XML files|*.xml";
@@ -746,6 +746,7 @@ namespace VelsaRix
 			info.TxtRichInfo.AppendText(strMsg, color, false);
 
 			info.ShowDialog();
+			info.Dispose();
 		}
 		#endregion
 

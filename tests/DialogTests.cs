@@ -26,6 +26,12 @@ namespace VelsaRix.Tests
 				Assert.Equal("10", txtNumero.Text);
 				Assert.Equal("250", txtPeso.Text);
 				Assert.NotEqual(Color.Yellow, txtPeso.BackColor);
+
+				// Con il numero vuoto, il peso digitato conta zero panielli
+				Helper.Type(form, "txtNumeroPanielli", "");
+				Helper.Type(form, "txtPesoPaniello", "300");
+				Assert.Equal(0, Helper.Calc(form).m_dblNumeroPanielli1);
+				Assert.Equal("0", txtNumero.Text);
 			}
 		}
 
