@@ -590,6 +590,7 @@ namespace VelsaRix
                 // Cleared only after an accepted paste. On cancel the action stays Importa.
                 Global.ActionBouton = Global.eActionBouton.None;
             }
+            flr.Dispose();
         }
 
         private void CheckChoixFormule()
