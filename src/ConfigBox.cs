@@ -287,26 +287,24 @@ namespace VelsaRix
 		
 		void AppliqueFont()
 		{
-			float fs;
-			float lineSpace = 0f;
-			float charSpace = 0f;
-			float h1FontSize = 0f;
+			float fSizeForm;
+			float fSizeTxtRes = 0f;
+			float fSizeRbtn = 0f;
+			float fSizeMenu = 0f;
 			// A size of 0 selects the default font name and size. Otherwise the stored name and
 			// size are used.
 			if (Global.FontSizeControl == 0)
 			{
-				fs = Global.DefFontSizeControl;
-				// Only fs is used after this call. The other values passed by ref are discarded.
-				Global.GetZoomFontSize(ref fs, ref lineSpace, ref charSpace, ref h1FontSize);
-				Font font = new System.Drawing.Font(Global.DefFontNameControl, fs);
-				Font = font;
+				fSizeForm = Global.DefFontSizeControl;
+				// Only fSizeForm is used after this call. The other values passed by ref are discarded.
+				Global.GetZoomFontSize(ref fSizeForm, ref fSizeTxtRes, ref fSizeRbtn, ref fSizeMenu);
+				Font = new Font(Global.DefFontNameControl, fSizeForm);
 			}
 			else
 			{
-				fs = Global.FontSizeControl;
-				Global.GetZoomFontSize(ref fs, ref lineSpace, ref charSpace, ref h1FontSize);
-				Font font = new System.Drawing.Font(Global.FontNameControl, fs);
-				Font = font;
+				fSizeForm = Global.FontSizeControl;
+				Global.GetZoomFontSize(ref fSizeForm, ref fSizeTxtRes, ref fSizeRbtn, ref fSizeMenu);
+				Font = new Font(Global.FontNameControl, fSizeForm);
 			}
 			// Adds or removes at most one trailing space on each tab title. Because of the checks,
 			// repeated calls never stack spaces or cut real characters.

@@ -95,7 +95,7 @@ namespace VelsaRix
         private static FormBorderStyle m_eStileFinestra;
         private static Boolean m_bSaleGrassiDecimali;
         private static Boolean m_bBugTitoloSchedeWine;
-        private static double m_bRapportoLievFS;
+        private static double m_dblRapportoLievFS;
         private static eLievito m_eLievitoFS;
         private static int m_nFormWidth;
         private static int m_nFormHeight;
@@ -405,11 +405,11 @@ namespace VelsaRix
         {
             get
             {
-                return m_bRapportoLievFS;
+                return m_dblRapportoLievFS;
             }
             set
             {
-                m_bRapportoLievFS = value;
+                m_dblRapportoLievFS = value;
             }
         }
         public static eTypeCalcul TypeCalcul
@@ -906,17 +906,17 @@ namespace VelsaRix
                     RicetteDir = ConfigurationManager.AppSettings["RicetteDir"];
                 }
 
-                double fTemp;
-                fTemp = GetDoubleValue("CoeffCalcolo");
-                if (fTemp != 0.0)
+                double dblTemp;
+                dblTemp = GetDoubleValue("CoeffCalcolo");
+                if (dblTemp != 0.0)
                 {
-                    CoeffCalcolo = fTemp;
+                    CoeffCalcolo = dblTemp;
                 }
 
-                fTemp = GetDoubleValue("CoeffCalcoloAT");
-                if (fTemp != 0.0)
+                dblTemp = GetDoubleValue("CoeffCalcoloAT");
+                if (dblTemp != 0.0)
                 {
-                    CoeffCalcoloAT = fTemp;
+                    CoeffCalcoloAT = dblTemp;
                 }
                 MailServer = ConfigurationManager.AppSettings["MailServer"];
                 MailPort = Convert.ToInt32(ConfigurationManager.AppSettings["MailPort"]);
@@ -1008,38 +1008,38 @@ namespace VelsaRix
                 if (ConfigurationManager.AppSettings["FontNameControl"] != null)
                 {
                     FontNameControl = ConfigurationManager.AppSettings["FontNameControl"];
-                    fTemp = GetDoubleValue("FontSizeControl");
-                    if (fTemp != 0.0)
+                    dblTemp = GetDoubleValue("FontSizeControl");
+                    if (dblTemp != 0.0)
                     {
-                        FontSizeControl = (float)fTemp;
+                        FontSizeControl = (float)dblTemp;
                     }
                     FontNameTxtRes = ConfigurationManager.AppSettings["FontNameTxtRes"];
-                    fTemp = GetDoubleValue("FontSizeTxtRes");
-                    if (fTemp != 0.0)
+                    dblTemp = GetDoubleValue("FontSizeTxtRes");
+                    if (dblTemp != 0.0)
                     {
-                        FontSizeTxtRes = (float)fTemp;
+                        FontSizeTxtRes = (float)dblTemp;
                     }
                     FontNameRbtn = ConfigurationManager.AppSettings["FontNameRbtn"];
-                    fTemp = GetDoubleValue("FontSizeRbtn");
-                    if (fTemp != 0.0)
+                    dblTemp = GetDoubleValue("FontSizeRbtn");
+                    if (dblTemp != 0.0)
                     {
-                        FontSizeRbtn = (float)fTemp;
+                        FontSizeRbtn = (float)dblTemp;
                     }
                     FontNameMenu = ConfigurationManager.AppSettings["FontNameMenu"];
-                    fTemp = GetDoubleValue("FontSizeMenu");
-                    if (fTemp != 0.0)
+                    dblTemp = GetDoubleValue("FontSizeMenu");
+                    if (dblTemp != 0.0)
                     {
-                        FontSizeMenu = (float)fTemp;
+                        FontSizeMenu = (float)dblTemp;
                     }
                 }
 
 
                 if (ConfigurationManager.AppSettings["RapportoLievFS"] != null)
                 {
-                    fTemp = GetDoubleValue("RapportoLievFS");
-                    if (fTemp != 0.0)
+                    dblTemp = GetDoubleValue("RapportoLievFS");
+                    if (dblTemp != 0.0)
                     {
-                        RapportoLievFS = fTemp;
+                        RapportoLievFS = dblTemp;
                     }
                 }
                 if (ConfigurationManager.AppSettings["LievitoFS"] != null)

@@ -333,10 +333,10 @@ namespace VelsaRix {
 			// The handler is detached while CheckValeurs runs so that any text it writes back does
 			// not re-enter this handler. A false result means the input was rejected and nothing
 			// else is updated.
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtRapportoFS.TextChanged += new System.EventHandler(this.OnTxtRapportoFSTextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -435,15 +435,15 @@ namespace VelsaRix {
 		/// to the total weight field, not to group 1.
 		/// </summary>
 		private void OnBtnTegliaClick(object sender, EventArgs e) {
-			double dblPanielli = 0;
+			double dblPeso = 0;
 
 			double dblLunghezza = m_Calc.m_dblTLunghezza1;
 			double dblLarghezza = m_Calc.m_dblTLarghezza1;
 			double dblMajorPc = m_Calc.m_dblTMajorPc1;
 
 			TegliaBox form = new TegliaBox();
-			if (form.ShowD(ref dblPanielli, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
-				txtPesoPaniello.Text = dblPanielli.ToString();
+			if (form.ShowD(ref dblPeso, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
+				txtPesoPaniello.Text = dblPeso.ToString();
 				m_Calc.m_dblTLunghezza1 = dblLunghezza;
 				m_Calc.m_dblTLarghezza1 = dblLarghezza;
 				m_Calc.m_dblTMajorPc1 = dblMajorPc;
@@ -456,10 +456,10 @@ namespace VelsaRix {
 			txtNumeroPanielli1.TextChanged -= new System.EventHandler(this.OnTxtNumeroPanielli1TextChanged);
 			// Rejected input returns early, so m_Calc keeps the previous value for this group and
 			// the totals are not recomputed.
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtNumeroPanielli1.TextChanged += new System.EventHandler(this.OnTxtNumeroPanielli1TextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -471,10 +471,10 @@ namespace VelsaRix {
 			txtInfo.Clear();
 
 			txtPesoPaniello1.TextChanged -= new System.EventHandler(this.OnTxtPesoPaniello1TextChanged);
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtPesoPaniello1.TextChanged += new System.EventHandler(this.OnTxtPesoPaniello1TextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -487,10 +487,10 @@ namespace VelsaRix {
 			txtInfo.Clear();
 
 			txtNumeroPanielli2.TextChanged -= new System.EventHandler(this.OnTxtNumeroPanielli2TextChanged);
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtNumeroPanielli2.TextChanged += new System.EventHandler(this.OnTxtNumeroPanielli2TextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -503,10 +503,10 @@ namespace VelsaRix {
 			txtInfo.Clear();
 
 			txtPesoPaniello2.TextChanged -= new System.EventHandler(this.OnTxtPesoPaniello2TextChanged);
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtPesoPaniello2.TextChanged += new System.EventHandler(this.OnTxtPesoPaniello2TextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -519,10 +519,10 @@ namespace VelsaRix {
 			txtInfo.Clear();
 
 			txtNumeroPanielli3.TextChanged -= new System.EventHandler(this.OnTxtNumeroPanielli3TextChanged);
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtNumeroPanielli3.TextChanged += new System.EventHandler(this.OnTxtNumeroPanielli3TextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -534,10 +534,10 @@ namespace VelsaRix {
 			txtInfo.Clear();
 
 			txtPesoPaniello3.TextChanged -= new System.EventHandler(this.OnTxtPesoPaniello3TextChanged);
-			bool bFalse = CheckValeurs(sender, true);
+			bool bOk = CheckValeurs(sender, true);
 			txtPesoPaniello3.TextChanged += new System.EventHandler(this.OnTxtPesoPaniello3TextChanged);
 
-			if (!bFalse) {
+			if (!bOk) {
 				return;
 			}
 
@@ -612,7 +612,7 @@ namespace VelsaRix {
 		}
 
 		private void OnBtnTeglia1Click(object sender, EventArgs e) {
-			double dblPanielli = 0;
+			double dblPeso = 0;
 
 			double dblLunghezza = m_Calc.m_dblTLunghezza1;
 			double dblLarghezza = m_Calc.m_dblTLarghezza1;
@@ -621,8 +621,8 @@ namespace VelsaRix {
 			TegliaBox form = new TegliaBox();
 			// The ref values are written back only when ShowD returns true, so a cancelled dialog
 			// leaves both the field and the stored pan dimensions unchanged.
-			if (form.ShowD(ref dblPanielli, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
-				txtPesoPaniello1.Text = dblPanielli.ToString();
+			if (form.ShowD(ref dblPeso, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
+				txtPesoPaniello1.Text = dblPeso.ToString();
 				m_Calc.m_dblTLunghezza1 = dblLunghezza;
 				m_Calc.m_dblTLarghezza1 = dblLarghezza;
 				m_Calc.m_dblTMajorPc1 = dblMajorPc;
@@ -630,15 +630,15 @@ namespace VelsaRix {
 		}
 
 		private void OnBtnTeglia2Click(object sender, EventArgs e) {
-			double dblPanielli = 0;
+			double dblPeso = 0;
 
 			double dblLunghezza = m_Calc.m_dblTLunghezza2;
 			double dblLarghezza = m_Calc.m_dblTLarghezza2;
 			double dblMajorPc = m_Calc.m_dblTMajorPc2;
 
 			TegliaBox form = new TegliaBox();
-			if (form.ShowD(ref dblPanielli, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
-				txtPesoPaniello2.Text = dblPanielli.ToString();
+			if (form.ShowD(ref dblPeso, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
+				txtPesoPaniello2.Text = dblPeso.ToString();
 				m_Calc.m_dblTLunghezza2 = dblLunghezza;
 				m_Calc.m_dblTLarghezza2 = dblLarghezza;
 				m_Calc.m_dblTMajorPc2 = dblMajorPc;
@@ -646,15 +646,15 @@ namespace VelsaRix {
 		}
 
 		private void OnBtnTeglia3Click(object sender, EventArgs e) {
-			double dblPanielli = 0;
+			double dblPeso = 0;
 
 			double dblLunghezza = m_Calc.m_dblTLunghezza3;
 			double dblLarghezza = m_Calc.m_dblTLarghezza3;
 			double dblMajorPc = m_Calc.m_dblTMajorPc3;
 
 			TegliaBox form = new TegliaBox();
-			if (form.ShowD(ref dblPanielli, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
-				txtPesoPaniello3.Text = dblPanielli.ToString();
+			if (form.ShowD(ref dblPeso, ref dblLunghezza, ref dblLarghezza, ref dblMajorPc)) {
+				txtPesoPaniello3.Text = dblPeso.ToString();
 				m_Calc.m_dblTLunghezza3 = dblLunghezza;
 				m_Calc.m_dblTLarghezza3 = dblLarghezza;
 				m_Calc.m_dblTMajorPc3 = dblMajorPc;

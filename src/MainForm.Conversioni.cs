@@ -191,8 +191,8 @@ namespace VelsaRix
 
 		private bool DownloadFileHttp(string strFileSource, string strSousDir, string strFileDest)
 		{
-		  FileStream strFileOut = null;
-		  FileInfo fFile = null;
+		  FileStream fsFileOut = null;
+		  FileInfo fiFile = null;
 		  bool bErr = false;
 		  HttpWebRequest httpWebRequest;
 		  HttpWebResponse httpWebResponse = null;
@@ -223,7 +223,7 @@ namespace VelsaRix
 
 		    if (strSousDir == String.Empty)
 		    {
-		      fFile = new FileInfo(System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + strFileDest);
+		      fiFile = new FileInfo(System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + strFileDest);
 		    }
 		    else
 		    {
@@ -231,15 +231,15 @@ namespace VelsaRix
 		      {
 		        Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + strSousDir);
 		      }
-		      fFile = new FileInfo(System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + strSousDir + Path.DirectorySeparatorChar + strFileDest);
+		      fiFile = new FileInfo(System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + strSousDir + Path.DirectorySeparatorChar + strFileDest);
 		    }
 		    // read the response from the internet and write it to the file
-		    strFileOut = File.Create(fFile.FullName, buffer.Length, FileOptions.WriteThrough);
+		    fsFileOut = File.Create(fiFile.FullName, buffer.Length, FileOptions.WriteThrough);
 		    while ((bytesRead = responseStream.Read(buffer, 0, bufferSize)) != 0)
 		    {
-		      strFileOut.Write(buffer, 0, bytesRead);
+		      fsFileOut.Write(buffer, 0, bytesRead);
 		    }
-		    strFileOut.Flush();
+		    fsFileOut.Flush();
 		  }
 		  catch(Exception ex)
 		  {
@@ -249,9 +249,9 @@ namespace VelsaRix
 		  finally
 		  {
 		  	// when you are done make sure you close the streams
-		  	if (strFileOut != null)
+		  	if (fsFileOut != null)
 		    {
-		      strFileOut.Close();
+		      fsFileOut.Close();
 		    }
 		    if (responseStream != null)
 		    {

@@ -63,8 +63,8 @@ namespace VelsaRix
                 dgvResult.Rows[0].Cells[0].Selected = false;
             } catch (InvalidOperationException) {
                 MessageBox.Show(Global.RmStrings.GetString("MsgErrAffichageGrille") + "\r\n");
-            } catch (Exception f) {
-                MessageBox.Show(f.Message + "\r\n");
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message + "\r\n");
             }
 
         }
@@ -377,7 +377,7 @@ namespace VelsaRix
         private void OnDateTimePicker1ValueChanged(object sender, EventArgs e)
         {
             // A date change marks the recipe as modified and invalidates the results.
-            TextModified = true;
+            m_bTextModified = true;
             UpdateIndicator(Global.eIndicator.Red);
         }
 
@@ -386,9 +386,9 @@ namespace VelsaRix
         private void OnBtnApplicaPcClick(object sender, EventArgs e)
         {
             string strMsg = String.Empty;
-            double acqua = 0.0;
-            double sale = 0.0;
-            double listino = 0.0;
+            double dblAcqua = 0.0;
+            double dblSale = 0.0;
+            double dblGrassi = 0.0;
 
             txtInfo.Clear();
             Global.ActionBouton = Global.eActionBouton.UsaPC;
@@ -398,7 +398,7 @@ namespace VelsaRix
 
             // Fills water, salt and fat from the percentages. strMsg may carry a message whether
             // or not this succeeds.
-            bool bOkPercentuale = m_Calc.UsaPercentuale(ref acqua, ref sale, ref listino, ref strMsg);
+            bool bOkPercentuale = m_Calc.UsaPercentuale(ref dblAcqua, ref dblSale, ref dblGrassi, ref strMsg);
             if (bOkPercentuale) {
                 // Handlers are detached so that writing the computed amounts is not taken as new
                 // user input.
@@ -408,9 +408,9 @@ namespace VelsaRix
 
                 // Water is shown in whole units; salt and fat use the number of decimals from
                 // Global.GetSGDec.
-                txtAcqua.Text = Math.Round(acqua, 0).ToString();
-                txtSale.Text = Math.Round(sale, (int)Global.GetSGDec()).ToString();
-                txtGrassi.Text = Math.Round(listino, (int)Global.GetSGDec()).ToString();
+                txtAcqua.Text = Math.Round(dblAcqua, 0).ToString();
+                txtSale.Text = Math.Round(dblSale, Global.GetSGDec()).ToString();
+                txtGrassi.Text = Math.Round(dblGrassi, Global.GetSGDec()).ToString();
 
                 txtAcqua.TextChanged += OnTxtAcquaTextChanged;
                 txtSale.TextChanged += OnTxtSaleTextChanged;
@@ -551,7 +551,7 @@ namespace VelsaRix
         private void OnItmRicettaCollaXmlClick(object sender, EventArgs e)
         {
             String strContenu = String.Empty;
-            String strValeur = String.Empty;
+            String strErr = String.Empty;
             Int16 nb;
             Global.ActionBouton = Global.eActionBouton.Importa;
 
@@ -560,13 +560,13 @@ namespace VelsaRix
                 if (!Confirmation("Import")) return;
             }
 
-            var flr = new InputBox();
+            var frmInputBox = new InputBox();
 
-            if (flr.ShowD(ref strContenu)) {
+            if (frmInputBox.ShowD(ref strContenu)) {
                 // The form is reset only after the pasted text is accepted. Cancelling the input
                 // box leaves everything as it was.
                 Reset();
-                nb = m_Calc.ImportaRicetta(strContenu, ref strValeur);
+                nb = m_Calc.ImportaRicetta(strContenu, ref strErr);
                 // nb counts the parameters read. The form is refreshed only if at least one was
                 // read.
                 if (nb > 0) {
@@ -576,7 +576,7 @@ namespace VelsaRix
                     // The total and the modified flag are set after the imported values are
                     // loaded, so the import itself does not count as a change.
                     m_dblTotalData = GetTotalData();
-                    TextModified = false;
+                    m_bTextModified = false;
                     // Runs the two dependent handlers by hand, with null event arguments, so their
                     // derived fields follow the imported values.
                     OnTxtCoefCalcoloTextChanged(txtCoefCalcolo, null);
@@ -584,13 +584,13 @@ namespace VelsaRix
                     UpdateInfo(Global.RmStrings.GetString("MsgNbParamLus") + nb, true, Color.Black);
                 }
                 // Import errors are shown even when some parameters were read.
-                if (strValeur != String.Empty) {
-                    MessageBox.Show(strValeur, Global.RmStrings.GetString("MsgErrImportXml"));
+                if (strErr != String.Empty) {
+                    MessageBox.Show(strErr, Global.RmStrings.GetString("MsgErrImportXml"));
                 }
                 // Cleared only after an accepted paste. On cancel the action stays Importa.
                 Global.ActionBouton = Global.eActionBouton.None;
             }
-            flr.Dispose();
+            frmInputBox.Dispose();
         }
 
         private void CheckChoixFormule()
@@ -709,7 +709,7 @@ namespace VelsaRix
             // The per-litre salt box is written with its handler detached, rounded like the other
             // salt and fat fields, and highlighted as a derived value.
             txtSaleLitro.TextChanged -= OnTxtSaleLitroTextChanged;
-            txtSaleLitro.Text = Math.Round(m_Calc.m_dblSaleLitro, (int)Global.GetSGDec()).ToString();
+            txtSaleLitro.Text = Math.Round(m_Calc.m_dblSaleLitro, Global.GetSGDec()).ToString();
             txtSaleLitro.TextChanged += OnTxtSaleLitroTextChanged;
 
             txtSaleLitro.ForeColor = Color.Fuchsia;
@@ -729,7 +729,7 @@ namespace VelsaRix
             UpdateSaleFarinaPercent();
 
             txtSaleLitro.TextChanged -= OnTxtSaleLitroTextChanged;
-            txtSaleLitro.Text = Math.Round(m_Calc.m_dblSaleLitro, (int)Global.GetSGDec()).ToString();
+            txtSaleLitro.Text = Math.Round(m_Calc.m_dblSaleLitro, Global.GetSGDec()).ToString();
             txtSaleLitro.TextChanged += OnTxtSaleLitroTextChanged;
 
             txtSaleLitro.ForeColor = Color.Fuchsia;
@@ -765,7 +765,7 @@ namespace VelsaRix
             // As for salt, the per-litre fat is written without triggering its handler and is
             // highlighted.
             txtGrassiLitro.TextChanged -= OnTxtGrassiLitroTextChanged;
-            txtGrassiLitro.Text = Math.Round(m_Calc.m_dblGrassiLitro, (int)Global.GetSGDec()).ToString();
+            txtGrassiLitro.Text = Math.Round(m_Calc.m_dblGrassiLitro, Global.GetSGDec()).ToString();
             txtGrassiLitro.TextChanged += OnTxtGrassiLitroTextChanged;
 
             txtGrassiLitro.ForeColor = Color.Fuchsia;
@@ -784,7 +784,7 @@ namespace VelsaRix
             UpdateGrassiFarinaPercent();
 
             txtGrassiLitro.TextChanged -= OnTxtGrassiLitroTextChanged;
-            txtGrassiLitro.Text = Math.Round(m_Calc.m_dblGrassiLitro, (int)Global.GetSGDec()).ToString();
+            txtGrassiLitro.Text = Math.Round(m_Calc.m_dblGrassiLitro, Global.GetSGDec()).ToString();
             txtGrassiLitro.TextChanged += OnTxtGrassiLitroTextChanged;
 
             txtGrassiLitro.ForeColor = Color.Fuchsia;

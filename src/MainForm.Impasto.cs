@@ -235,11 +235,11 @@ namespace VelsaRix
         {
             try
             {
-                TextBox msk = (TextBox) sender;
+                TextBox txt = (TextBox) sender;
                 // The indicator goes red on every check, valid or not, so any edit marks the last
                 // calculation as stale until a new one is run.
                 if (bUpdateIndicator) { UpdateIndicator(Global.eIndicator.Red, true); }
-                Convert.ToDouble(msk.Text);
+                Convert.ToDouble(txt.Text);
                 return true;
             }
             catch (Exception) { }
@@ -272,22 +272,20 @@ namespace VelsaRix
 
         void OnTxtCoefCalcoloTextChanged(object sender, EventArgs e)
         {
-            bool bError;
-            double dbl;
+            bool bOk;
+            double dblCoefRef;
             // Reference coefficient the box is compared against: the heat-adjusted coefficient
             // when m_bCalculChaleur is set, otherwise the normal one. A typed value that differs
             // from it turns the text fuchsia.
-            if (m_Calc.m_bCalculChaleur) { dbl = Global.CoeffCalcoloAT; } else { dbl = Global.CoeffCalcolo; }
+            if (m_Calc.m_bCalculChaleur) { dblCoefRef = Global.CoeffCalcoloAT; } else { dblCoefRef = Global.CoeffCalcolo; }
             // Detach this handler while the value is checked so that nothing the check does to the
             // box re-enters this method; reattach right after, even when the text is invalid.
             txtCoefCalcolo.TextChanged -= new EventHandler(OnTxtCoefCalcoloTextChanged);
-            // CheckValeurs returns true when the text parses as a number, so despite its name
-            // bError means "value is valid" and the early return below fires on bad input.
-            bError = CheckValeurs(sender, true);
+            bOk = CheckValeurs(sender, true);
             txtCoefCalcolo.TextChanged += new EventHandler(OnTxtCoefCalcoloTextChanged);
-            if (!bError) { return; }
+            if (!bOk) { return; }
             // Pas utile de recalculer ici m_Calc.m_dblCoefCalcoloTemp mais utile pour coloration de la case.
-            if (GetValueOrZero(sender) != dbl)
+            if (GetValueOrZero(sender) != dblCoefRef)
             { txtCoefCalcolo.ForeColor = Color.Fuchsia; }
             else
             { txtCoefCalcolo.ForeColor = this.ForeColor; }
@@ -300,8 +298,8 @@ namespace VelsaRix
         void OnTxtNumeroPanielliTextChanged(object sender, EventArgs e)
         {
             txtNumeroPanielli.TextChanged -= new EventHandler(OnTxtNumeroPanielliTextChanged);
-            bool bError = CheckValeurs(sender, true);
-            txtNumeroPanielli.TextChanged += new EventHandler(OnTxtNumeroPanielliTextChanged);   if (!bError) { return; }
+            bool bOk = CheckValeurs(sender, true);
+            txtNumeroPanielli.TextChanged += new EventHandler(OnTxtNumeroPanielliTextChanged);   if (!bOk) { return; }
             // Each mirrored box has its own handler detached around the write so that copying the
             // text does not run that handler and repeat this sync.
             txtNumeroPanielli1.TextChanged -= new EventHandler(OnTxtNumeroPanielli1TextChanged);
@@ -337,8 +335,8 @@ namespace VelsaRix
         void OnTxtPesoPanielloTextChanged(object sender, EventArgs e)
         {
             txtPesoPaniello.TextChanged -= new EventHandler(OnTxtPesoPanielloTextChanged);
-            bool bError = CheckValeurs(sender, true);
-            txtPesoPaniello.TextChanged += new EventHandler(OnTxtPesoPanielloTextChanged);   if (!bError) { return; }
+            bool bOk = CheckValeurs(sender, true);
+            txtPesoPaniello.TextChanged += new EventHandler(OnTxtPesoPanielloTextChanged);   if (!bOk) { return; }
             txtPesoPaniello1.TextChanged -= new EventHandler(OnTxtPesoPaniello1TextChanged);
             txtPesoPaniello1.Text = txtPesoPaniello.Text;
             double dbl = GetValueOrZero(sender);
@@ -371,8 +369,8 @@ namespace VelsaRix
         void OnTxtIdroTextChanged(object sender, EventArgs e)
         {
             txtIdro.TextChanged -= new EventHandler(OnTxtIdroTextChanged);
-            bool bError = CheckValeurs(sender, true);
-            txtIdro.TextChanged += new EventHandler(OnTxtIdroTextChanged);   if (!bError) { return; }
+            bool bOk = CheckValeurs(sender, true);
+            txtIdro.TextChanged += new EventHandler(OnTxtIdroTextChanged);   if (!bOk) { return; }
             m_Calc.m_dblIdro = GetValueOrZero(sender);
             UpdateConversioni();
         }
@@ -380,8 +378,8 @@ namespace VelsaRix
         void OnTxtSaleLitroTextChanged(object sender, EventArgs e)
         {
             txtSaleLitro.TextChanged -= new EventHandler(OnTxtSaleLitroTextChanged);
-            bool bError = CheckValeurs(sender, true);
-            txtSaleLitro.TextChanged += new EventHandler(OnTxtSaleLitroTextChanged);   if (!bError) { return; }
+            bool bOk = CheckValeurs(sender, true);
+            txtSaleLitro.TextChanged += new EventHandler(OnTxtSaleLitroTextChanged);   if (!bOk) { return; }
             m_Calc.m_dblSaleLitro = GetValueOrZero(sender);
             UpdateConversioni();
             txtSaleLitro.ForeColor      = ForeColor;// Pour l'indicateur de changement de modèle.
@@ -391,8 +389,8 @@ namespace VelsaRix
         void OnTxtGrassiLitroTextChanged(object sender, EventArgs e)
         {
             txtGrassiLitro.TextChanged -= new EventHandler(OnTxtGrassiLitroTextChanged);
-            bool bError = CheckValeurs(sender, true);
-            txtGrassiLitro.TextChanged += new EventHandler(OnTxtGrassiLitroTextChanged); if (!bError) { return; }
+            bool bOk = CheckValeurs(sender, true);
+            txtGrassiLitro.TextChanged += new EventHandler(OnTxtGrassiLitroTextChanged); if (!bOk) { return; }
             m_Calc.m_dblGrassiLitro = GetValueOrZero(sender);
             UpdateConversioni();
             txtGrassiLitro.ForeColor    = ForeColor;// Pour l'indicateur de changement de modèle.
@@ -445,9 +443,9 @@ namespace VelsaRix
         void OnTxtPuntataOreTextChanged(object sender, EventArgs e)
         {
             txtPuntataOre.TextChanged -= new EventHandler(OnTxtPuntataOreTextChanged);
-            bool bError = CheckValeurs(sender, true);
+            bool bOk = CheckValeurs(sender, true);
             txtPuntataOre.TextChanged += new EventHandler(OnTxtPuntataOreTextChanged);
-            if (!bError) { return; }
+            if (!bOk) { return; }
             double dbl = GetValueOrZero(sender);
             m_Calc.m_dblPuntataOre = dbl;
             UpdateTemperatura();
@@ -456,9 +454,9 @@ namespace VelsaRix
         void OnTxtApprettoOreTextChanged(object sender, EventArgs e)
         {
             txtApprettoOre.TextChanged -= new EventHandler(OnTxtApprettoOreTextChanged);
-            bool bError = CheckValeurs(sender, true);
+            bool bOk = CheckValeurs(sender, true);
             txtApprettoOre.TextChanged += new EventHandler(OnTxtApprettoOreTextChanged);
-            if (!bError) { return; }
+            if (!bOk) { return; }
             double dbl = GetValueOrZero(sender);
             m_Calc.m_dblApprettoOre = dbl;
             UpdateTemperatura();
@@ -479,9 +477,9 @@ namespace VelsaRix
         void OnTxtTemperaturaTextChanged(object sender, EventArgs e)
         {
             txtTemperatura.TextChanged -= new EventHandler(OnTxtTemperaturaTextChanged);
-            bool bError = CheckValeurs(sender, true);
+            bool bOk = CheckValeurs(sender, true);
             txtTemperatura.TextChanged += new EventHandler(OnTxtTemperaturaTextChanged);
-            if (!bError) { return; }
+            if (!bOk) { return; }
             txtTempPuntata.TextChanged -= new EventHandler(OnTxtTempPuntataTextChanged);
             txtTempPuntata.Text = txtTemperatura.Text;
             txtTempPuntata.TextChanged += new EventHandler(OnTxtTempPuntataTextChanged);

@@ -11,7 +11,7 @@ namespace VelsaRix
 	{
 		private Calc m_Calc;
 		private double m_dblTotalData;
-		private bool TextModified;
+		private bool m_bTextModified;
 		private bool m_bDgvResultInit;
 
 		public MainForm()
@@ -50,7 +50,7 @@ namespace VelsaRix
 
 		private bool IsModified()
 		{
-			return this.TextModified || (this.GetTotalData() != this.m_dblTotalData);
+			return this.m_bTextModified || (this.GetTotalData() != this.m_dblTotalData);
 		}
 
 		private void OnItmItalienClick(object sender, EventArgs e)
@@ -400,7 +400,7 @@ namespace VelsaRix
 			this.InitCheckboxState();
 			this.txtInfo.Clear();
 			this.m_dblTotalData = this.GetTotalData();
-			this.TextModified = false;
+			this.m_bTextModified = false;
 			// Clears error colouring left on the temperature field by a previous calculation,
 			// using another text box's normal background as the reference.
 			this.txtTemperatura.ForeColor = this.ForeColor;
@@ -639,7 +639,7 @@ namespace VelsaRix
 					this.UpdateData(true);
 					this.InitCheckboxState();
 					this.m_dblTotalData = this.GetTotalData();
-					this.TextModified = false;
+					this.m_bTextModified = false;
 					// call indirect to recalc dgResult
 					this.OnTxtCoefCalcoloTextChanged(this.txtCoefCalcolo,null);
 					this.OnTxtRapportoFSTextChanged(txtRapportoFS,null);
@@ -696,7 +696,7 @@ namespace VelsaRix
 					// The fingerprint is retaken only when something was written, so a failed save
 					// still counts as unsaved.
 					this.m_dblTotalData = this.GetTotalData();
-					this.TextModified = false;
+					this.m_bTextModified = false;
 					this.UpdateInfo(Global.RmStrings.GetString("MsgNbParamEcrits") + nbFields.ToString(), true, Color.Black);
 				}
 				if (strErrorsChecking != string.Empty)
@@ -725,12 +725,12 @@ namespace VelsaRix
 		#region IHM controles generiques
 		private void OnTxtNoteTextChanged(object sender, System.EventArgs e)
 		{
-			this.TextModified = true;
+			this.m_bTextModified = true;
 		}
 
 		private void OnTxtNomeRicettaTextChanged(object sender, System.EventArgs e)
 		{
-			this.TextModified = true;
+			this.m_bTextModified = true;
 		}
 		#endregion
 
