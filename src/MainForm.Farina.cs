@@ -17,15 +17,15 @@ namespace VelsaRix
 
             // Each style copies the grid default, so merging it into a row with ApplyStyle changes
             // only the listed properties.
-            var fontStyle = new DataGridViewCellStyle(dgvResult.DefaultCellStyle) {
+            var styleTitre = new DataGridViewCellStyle(dgvResult.DefaultCellStyle) {
                 Font = new Font(dgvResult.Font, FontStyle.Bold),
                 BackColor = Color.SandyBrown,
                 Alignment = DataGridViewContentAlignment.MiddleRight
             };
-            var cellStyle = new DataGridViewCellStyle(dgvResult.DefaultCellStyle) {
+            var styleEnTete = new DataGridViewCellStyle(dgvResult.DefaultCellStyle) {
                 BackColor = Color.LightGray
             };
-            var cellStyle2 = new DataGridViewCellStyle(dgvResult.DefaultCellStyle){
+            var stylePreImpasto = new DataGridViewCellStyle(dgvResult.DefaultCellStyle){
                 BackColor = Color.LightGoldenrodYellow
             };
 
@@ -39,15 +39,15 @@ namespace VelsaRix
 
             try {
                 foreach (DataGridViewRow row in dgvResult.Rows) {
-                    // The Type column drives the row look: 2 is bold, right-aligned sandy brown; 3
-                    // is pale yellow; 1 is grey; any other value is left unstyled. A null Type
-                    // converts to 0. A DBNull throws and lands in the general catch.
-                    if (Convert.ToInt16(row.Cells["Type"].Value) == 2) {
-                        row.DefaultCellStyle.ApplyStyle(fontStyle);
-                    } else if (Convert.ToInt16(row.Cells["Type"].Value) == 3) {
-                        row.DefaultCellStyle.ApplyStyle(cellStyle2);
-                    } else if (Convert.ToInt16(row.Cells["Type"].Value) == 1) {
-                        row.DefaultCellStyle.ApplyStyle(cellStyle);
+                    // The Type column drives the row look: Titre is bold, right-aligned sandy brown;
+                    // PreImpasto is pale yellow; EnTete is grey; any other value is left unstyled. A
+                    // null Type converts to 0. A DBNull throws and lands in the general catch.
+                    if ((Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value) == Global.eTypeLigne.Titre) {
+                        row.DefaultCellStyle.ApplyStyle(styleTitre);
+                    } else if ((Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value) == Global.eTypeLigne.PreImpasto) {
+                        row.DefaultCellStyle.ApplyStyle(stylePreImpasto);
+                    } else if ((Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value) == Global.eTypeLigne.EnTete) {
+                        row.DefaultCellStyle.ApplyStyle(styleEnTete);
                     }
                 }
                 // Under Mono the columns are sized in code, one third and two thirds of the grid
