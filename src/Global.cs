@@ -881,8 +881,7 @@ namespace VelsaRix
             {
                 strValue = strValue.Replace(',', '.');
             }
-            double value = Convert.ToDouble(strValue);
-            return value;
+            return Convert.ToDouble(strValue);
         }
         #endregion
 

@@ -463,8 +463,7 @@ namespace VelsaRix {
 				return;
 			}
 
-			double dbl = GetValueOrZero(sender);
-			m_Calc.m_dblNumeroPanielli1 = dbl;
+			m_Calc.m_dblNumeroPanielli1 = GetValueOrZero(sender);
 			UpdateNumeroPesoPanielli();
 		}
 		private void OnTxtPesoPaniello1TextChanged(object sender, EventArgs e) {
@@ -478,8 +477,7 @@ namespace VelsaRix {
 				return;
 			}
 
-			double dbl = GetValueOrZero(sender);
-			m_Calc.m_dblPesoPaniello1 = dbl;
+			m_Calc.m_dblPesoPaniello1 = GetValueOrZero(sender);
 			UpdateNumeroPesoPanielli();
 		}
 
@@ -494,8 +492,7 @@ namespace VelsaRix {
 				return;
 			}
 
-			double dbl = GetValueOrZero(sender);
-			m_Calc.m_dblNumeroPanielli2 = dbl;
+			m_Calc.m_dblNumeroPanielli2 = GetValueOrZero(sender);
 			UpdateNumeroPesoPanielli();
 		}
 
@@ -510,8 +507,7 @@ namespace VelsaRix {
 				return;
 			}
 
-			double dbl = GetValueOrZero(sender);
-			m_Calc.m_dblPesoPaniello2 = dbl;
+			m_Calc.m_dblPesoPaniello2 = GetValueOrZero(sender);
 			UpdateNumeroPesoPanielli();
 		}
 
@@ -526,8 +522,7 @@ namespace VelsaRix {
 				return;
 			}
 
-			double dbl = GetValueOrZero(sender);
-			m_Calc.m_dblNumeroPanielli3 = dbl;
+			m_Calc.m_dblNumeroPanielli3 = GetValueOrZero(sender);
 			UpdateNumeroPesoPanielli();
 		}
 		private void OnTxtPesoPaniello3TextChanged(object sender, EventArgs e) {
@@ -541,8 +536,7 @@ namespace VelsaRix {
 				return;
 			}
 
-			double dbl = GetValueOrZero(sender);
-			m_Calc.m_dblPesoPaniello3 = dbl;
+			m_Calc.m_dblPesoPaniello3 = GetValueOrZero(sender);
 			UpdateNumeroPesoPanielli();
 		}
 
@@ -557,8 +551,7 @@ namespace VelsaRix {
 			txtNumeroPanielli.TextChanged += new System.EventHandler(this.OnTxtNumeroPanielliTextChanged);
 
 			txtPesoPaniello.TextChanged -= new System.EventHandler(this.OnTxtPesoPanielloTextChanged);
-			double dbl = m_Calc.GetPesoPanielloMedio();
-			txtPesoPaniello.Text = dbl.ToString();
+			txtPesoPaniello.Text = m_Calc.GetPesoPanielloMedio().ToString();
 
 			// When group 2 or 3 holds any balls, the totals come from several groups and are
 			// highlighted. Otherwise the normal colours return, with txtFrigoOre's background used

@@ -379,8 +379,7 @@ namespace VelsaRix
 		    UpdateInfo(Global.RmStrings.GetString("MsgErrCaMgValori"), true, Color.Red);
 		    return;
 		  }
-		  double dblRes = m_Calc.GetfMixAcque();
-		  txtfMixAcque.Text = dblRes.ToString();
+		  txtfMixAcque.Text = m_Calc.GetfMixAcque().ToString();
 		}
 
 		private void OnTxtNumeroPanielliLeave(object sender, System.EventArgs e)

@@ -100,8 +100,7 @@ namespace VelsaRix
             // Converts flour strength W to a protein percentage, rounded to one decimal. W 300
             // gives 714.9 / 54.5 = 13.12, shown as 13.1. The bounds 170 and 450 give 10.7 and
             // 15.9, which are exactly the limits the protein handler accepts.
-            var prot = Math.Round((w + 414.9)/54.5, 1);
-            txtProtFarina.Text = prot.ToString();
+            txtProtFarina.Text = Math.Round((w + 414.9)/54.5, 1).ToString();
 
             txtProtFarina.TextChanged += OnTxtProtFarinaTextChanged;
             txtInfo.Clear();
@@ -202,8 +201,7 @@ namespace VelsaRix
 
             // Only the first flour's return value is used, to set its share control. For the
             // second and third flours only the weights written back through ref are kept.
-            Double total = m_Calc.GetMixFarineValue(Global.eFarina.Farina1, ref peso1);
-            nudFarina1.Value = Convert.ToDecimal(total);
+            nudFarina1.Value = Convert.ToDecimal(m_Calc.GetMixFarineValue(Global.eFarina.Farina1, ref peso1));
 
             m_Calc.GetMixFarineValue(Global.eFarina.Farina2, ref peso2);
             m_Calc.GetMixFarineValue(Global.eFarina.Farina3, ref peso3);
@@ -264,8 +262,7 @@ namespace VelsaRix
                 UpdateInfo(Global.RmStrings.GetString("MsgErrWMixFarine"), true, Color.Red);
                 return;
             }
-            double w = m_Calc.GetWMixFarine();
-            txtWMixFarine.Text = w.ToString();
+            txtWMixFarine.Text = m_Calc.GetWMixFarine().ToString();
 
         }
         //----------------Fin MixFarine----------------------

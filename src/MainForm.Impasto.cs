@@ -304,8 +304,7 @@ namespace VelsaRix
             // text does not run that handler and repeat this sync.
             txtNumeroPanielli1.TextChanged -= new EventHandler(OnTxtNumeroPanielli1TextChanged);
             txtNumeroPanielli1.Text = txtNumeroPanielli.Text;
-            double dbl = GetValueOrZero(sender);
-            m_Calc.m_dblNumeroPanielli1 = dbl;
+            m_Calc.m_dblNumeroPanielli1 = GetValueOrZero(sender);
             txtNumeroPanielli1.TextChanged += new EventHandler(OnTxtNumeroPanielli1TextChanged);
             // En faisant la suite, pas besoin de faire la suite sur Txt_NumeroPanielli1_TextChanged !
             txtNumeroPanielli2.TextChanged -= new EventHandler(OnTxtNumeroPanielli2TextChanged);
@@ -339,8 +338,7 @@ namespace VelsaRix
             txtPesoPaniello.TextChanged += new EventHandler(OnTxtPesoPanielloTextChanged);   if (!bOk) { return; }
             txtPesoPaniello1.TextChanged -= new EventHandler(OnTxtPesoPaniello1TextChanged);
             txtPesoPaniello1.Text = txtPesoPaniello.Text;
-            double dbl = GetValueOrZero(sender);
-            m_Calc.m_dblPesoPaniello1 = dbl;
+            m_Calc.m_dblPesoPaniello1 = GetValueOrZero(sender);
             txtPesoPaniello1.TextChanged += new EventHandler(OnTxtPesoPaniello1TextChanged);
             txtNumeroPanielli1.TextChanged -= new EventHandler(OnTxtNumeroPanielli1TextChanged);
             txtNumeroPanielli1.Text = txtNumeroPanielli.Text;
@@ -446,8 +444,7 @@ namespace VelsaRix
             bool bOk = CheckValeurs(sender, true);
             txtPuntataOre.TextChanged += new EventHandler(OnTxtPuntataOreTextChanged);
             if (!bOk) { return; }
-            double dbl = GetValueOrZero(sender);
-            m_Calc.m_dblPuntataOre = dbl;
+            m_Calc.m_dblPuntataOre = GetValueOrZero(sender);
             UpdateTemperatura();
         }
 
@@ -457,8 +454,7 @@ namespace VelsaRix
             bool bOk = CheckValeurs(sender, true);
             txtApprettoOre.TextChanged += new EventHandler(OnTxtApprettoOreTextChanged);
             if (!bOk) { return; }
-            double dbl = GetValueOrZero(sender);
-            m_Calc.m_dblApprettoOre = dbl;
+            m_Calc.m_dblApprettoOre = GetValueOrZero(sender);
             UpdateTemperatura();
         }
 

@@ -574,8 +574,7 @@ namespace VelsaRix
 					strMsg = Global.RmStrings.GetString("MsgConfirmEnvoiMail");
 					break;
 			}
-            var dlgRslt = MessageBox.Show(strMsg, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-			if (dlgRslt == DialogResult.Yes)
+			if (MessageBox.Show(strMsg, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				return true;
 			}
@@ -624,14 +623,12 @@ namespace VelsaRix
 			}
 			file.RestoreDirectory = true ;
 			file.FileName = "";
-			DialogResult result = file.ShowDialog();
-			if (result == DialogResult.OK)
+			if (file.ShowDialog() == DialogResult.OK)
 			{
 				// The form is reset before loading so fields absent from the file keep defaults
 				// rather than values from the previous recipe.
 				this.Reset();
-				string strRecipiePath = file.FileName;
-				nbFields = this.m_Calc.ChargerDonnees(strRecipiePath, ref strErrorsChecking);
+				nbFields = this.m_Calc.ChargerDonnees(file.FileName, ref strErrorsChecking);
 				if (nbFields>0)
 				{
 					// Check if "missing feature" from another formula
@@ -679,8 +676,7 @@ namespace VelsaRix
 				file.InitialDirectory = Application.StartupPath;
 			}
 			file.RestoreDirectory = true ;
-			DialogResult result = file.ShowDialog();
-			if (result == DialogResult.OK)
+			if (file.ShowDialog() == DialogResult.OK)
 			{
 				string strDir = Path.GetDirectoryName(file.FileName);
 				// The chosen folder becomes the default for later dialogs and marks the settings
