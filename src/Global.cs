@@ -1104,229 +1104,229 @@ namespace VelsaRix
 
                 for (int i = 0; i < doc.DocumentElement.ChildNodes.Count; i++)
                 {
-                    XmlElement node = doc.DocumentElement.ChildNodes[i] as XmlElement;
+                    XmlElement elemAppSettings = doc.DocumentElement.ChildNodes[i] as XmlElement;
 
-                    if (node != null && node.Name.Equals("appSettings"))
+                    if (elemAppSettings != null && elemAppSettings.Name.Equals("appSettings"))
                     {
-                        InsertXmlNode(ref doc, ref node, "Zoom");
-                        InsertXmlNode(ref doc, ref node, "NumeroPanielli");
-                        InsertXmlNode(ref doc, ref node, "PesoPaniello");
-                        InsertXmlNode(ref doc, ref node, "Idro");
-                        InsertXmlNode(ref doc, ref node, "SaleLitro");
-                        InsertXmlNode(ref doc, ref node, "GrassiLitro");
-                        InsertXmlNode(ref doc, ref node, "Impastamento");
-                        InsertXmlNode(ref doc, ref node, "PuntataOre");
-                        InsertXmlNode(ref doc, ref node, "ApprettoOre");
-                        InsertXmlNode(ref doc, ref node, "Temperatura");
-                        InsertXmlNode(ref doc, ref node, "FrigoOre");
-                        InsertXmlNode(ref doc, ref node, "StileFinestra");
-                        InsertXmlNode(ref doc, ref node, "SaleGrassiDecimali");
-                        InsertXmlNode(ref doc, ref node, "BugTitoloSchedeWine");
-                        InsertXmlNode(ref doc, ref node, "FontNameControl");
-                        InsertXmlNode(ref doc, ref node, "FontNameTxtRes");
-                        InsertXmlNode(ref doc, ref node, "FontNameRbtn");
-                        InsertXmlNode(ref doc, ref node, "FontNameMenu");
-                        InsertXmlNode(ref doc, ref node, "FontSizeControl");
-                        InsertXmlNode(ref doc, ref node, "FontSizeTxtRes");
-                        InsertXmlNode(ref doc, ref node, "FontSizeRbtn");
-                        InsertXmlNode(ref doc, ref node, "FontSizeMenu");
-                        InsertXmlNode(ref doc, ref node, "RapportoLievFS");
-                        InsertXmlNode(ref doc, ref node, "LievitoFS");
-                        InsertXmlNode(ref doc, ref node, "FormWidth");
-                        InsertXmlNode(ref doc, ref node, "FormHeight");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "Zoom");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "NumeroPanielli");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "PesoPaniello");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "Idro");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "SaleLitro");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "GrassiLitro");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "Impastamento");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "PuntataOre");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "ApprettoOre");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "Temperatura");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FrigoOre");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "StileFinestra");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "SaleGrassiDecimali");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "BugTitoloSchedeWine");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontNameControl");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontNameTxtRes");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontNameRbtn");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontNameMenu");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontSizeControl");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontSizeTxtRes");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontSizeRbtn");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FontSizeMenu");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "RapportoLievFS");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "LievitoFS");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FormWidth");
+                        InsertXmlNode(ref doc, ref elemAppSettings, "FormHeight");
 
-                        foreach (XmlNode element in node.ChildNodes)
+                        foreach (XmlNode node in elemAppSettings.ChildNodes)
                         {
-                            if (element.NodeType != XmlNodeType.Element) continue;
-                            if (element.Attributes[0].Value.Equals("Langue"))
+                            if (node.NodeType != XmlNodeType.Element) continue;
+                            if (node.Attributes[0].Value.Equals("Langue"))
                             {
-                                element.Attributes[1].Value = Langue.ToString();
+                                node.Attributes[1].Value = Langue.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("NoteMaxLenght"))
+                            if (node.Attributes[0].Value.Equals("NoteMaxLenght"))
                             {
-                                element.Attributes[1].Value = NoteMaxLenght.ToString();
+                                node.Attributes[1].Value = NoteMaxLenght.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("RicetteDir"))
+                            if (node.Attributes[0].Value.Equals("RicetteDir"))
                             {
-                                element.Attributes[1].Value = RicetteDir;
+                                node.Attributes[1].Value = RicetteDir;
                             }
-                            if (element.Attributes[0].Value.Equals("CoeffCalcolo"))
+                            if (node.Attributes[0].Value.Equals("CoeffCalcolo"))
                             {
-                                element.Attributes[1].Value = CoeffCalcolo.ToString();
+                                node.Attributes[1].Value = CoeffCalcolo.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("CoeffCalcoloAT"))
+                            if (node.Attributes[0].Value.Equals("CoeffCalcoloAT"))
                             {
-                                element.Attributes[1].Value = CoeffCalcoloAT.ToString();
+                                node.Attributes[1].Value = CoeffCalcoloAT.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("MailServer"))
+                            if (node.Attributes[0].Value.Equals("MailServer"))
                             {
-                                element.Attributes[1].Value = MailServer;
+                                node.Attributes[1].Value = MailServer;
                             }
-                            if (element.Attributes[0].Value.Equals("MailPort"))
+                            if (node.Attributes[0].Value.Equals("MailPort"))
                             {
-                                element.Attributes[1].Value = MailPort.ToString();
+                                node.Attributes[1].Value = MailPort.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("EnableSsl"))
+                            if (node.Attributes[0].Value.Equals("EnableSsl"))
                             {
-                                element.Attributes[1].Value = EnableSsl.ToString();
+                                node.Attributes[1].Value = EnableSsl.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("MailUser"))
+                            if (node.Attributes[0].Value.Equals("MailUser"))
                             {
-                                element.Attributes[1].Value = MailUser;
+                                node.Attributes[1].Value = MailUser;
                             }
-                            if (element.Attributes[0].Value.Equals("ServerPassword"))
+                            if (node.Attributes[0].Value.Equals("ServerPassword"))
                             {
                                 if (SavePassword)
                                 {
                                     if (IsMonoRunning())
                                     {
-                                        element.Attributes[1].Value = EncryptPassword(ServerPassword);
+                                        node.Attributes[1].Value = EncryptPassword(ServerPassword);
                                     }
                                     else
                                     {
-                                        element.Attributes[1].Value = Encrypt(ServerPassword, Key);
+                                        node.Attributes[1].Value = Encrypt(ServerPassword, Key);
                                     }
                                 }
                                 else
                                 {
-                                    element.Attributes[1].Value = string.Empty;
+                                    node.Attributes[1].Value = string.Empty;
                                 }
                             }
-                            if (element.Attributes[0].Value.Equals("MailFrom"))
+                            if (node.Attributes[0].Value.Equals("MailFrom"))
                             {
-                                element.Attributes[1].Value = MailFrom;
+                                node.Attributes[1].Value = MailFrom;
                             }
-                            if (element.Attributes[0].Value.Equals("MailTo"))
+                            if (node.Attributes[0].Value.Equals("MailTo"))
                             {
-                                element.Attributes[1].Value = MailTo;
+                                node.Attributes[1].Value = MailTo;
                             }
-                            if (element.Attributes[0].Value.Equals("MailCc"))
+                            if (node.Attributes[0].Value.Equals("MailCc"))
                             {
-                                element.Attributes[1].Value = MailCc;
+                                node.Attributes[1].Value = MailCc;
                             }
-                            if (element.Attributes[0].Value.Equals("SavePassword"))
+                            if (node.Attributes[0].Value.Equals("SavePassword"))
                             {
-                                element.Attributes[1].Value = SavePassword.ToString();
+                                node.Attributes[1].Value = SavePassword.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("ForzaConOreFrigo"))
+                            if (node.Attributes[0].Value.Equals("ForzaConOreFrigo"))
                             {
-                                element.Attributes[1].Value = ForzaConOreFrigo.ToString();
+                                node.Attributes[1].Value = ForzaConOreFrigo.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("CalcoloPerCaldo"))
+                            if (node.Attributes[0].Value.Equals("CalcoloPerCaldo"))
                             {
-                                element.Attributes[1].Value = CalculChaleur.ToString();
+                                node.Attributes[1].Value = CalculChaleur.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("NoProxy"))
+                            if (node.Attributes[0].Value.Equals("NoProxy"))
                             {
-                                element.Attributes[1].Value = NoProxy.ToString();
+                                node.Attributes[1].Value = NoProxy.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("Zoom"))
+                            if (node.Attributes[0].Value.Equals("Zoom"))
                             {
-                                element.Attributes[1].Value = Convert.ToInt16(Zoom).ToString();
-                            }
-
-                            if (element.Attributes[0].Value.Equals("NumeroPanielli"))
-                            {
-                                element.Attributes[1].Value = NumeroPanielli.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("PesoPaniello"))
-                            {
-                                element.Attributes[1].Value = PesoPaniello.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("Idro"))
-                            {
-                                element.Attributes[1].Value = Idro.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("SaleLitro"))
-                            {
-                                element.Attributes[1].Value = SaleLitro.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("GrassiLitro"))
-                            {
-                                element.Attributes[1].Value = GrassiLitro.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("Impastamento"))
-                            {
-                                element.Attributes[1].Value = Impastamento.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("PuntataOre"))
-                            {
-                                element.Attributes[1].Value = PuntataOre.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("ApprettoOre"))
-                            {
-                                element.Attributes[1].Value = ApprettoOre.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("Temperatura"))
-                            {
-                                element.Attributes[1].Value = Temperatura.ToString();
-                            }
-                            if (element.Attributes[0].Value.Equals("FrigoOre"))
-                            {
-                                element.Attributes[1].Value = FrigoOre.ToString();
+                                node.Attributes[1].Value = Convert.ToInt16(Zoom).ToString();
                             }
 
-                            if (element.Attributes[0].Value.Equals("StileFinestra"))
+                            if (node.Attributes[0].Value.Equals("NumeroPanielli"))
                             {
-                                element.Attributes[1].Value = StileFinestra.ToString();
+                                node.Attributes[1].Value = NumeroPanielli.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("SaleGrassiDecimali"))
+                            if (node.Attributes[0].Value.Equals("PesoPaniello"))
                             {
-                                element.Attributes[1].Value = SaleGrassiDecimali.ToString();
+                                node.Attributes[1].Value = PesoPaniello.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("Idro"))
+                            {
+                                node.Attributes[1].Value = Idro.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("SaleLitro"))
+                            {
+                                node.Attributes[1].Value = SaleLitro.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("GrassiLitro"))
+                            {
+                                node.Attributes[1].Value = GrassiLitro.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("Impastamento"))
+                            {
+                                node.Attributes[1].Value = Impastamento.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("PuntataOre"))
+                            {
+                                node.Attributes[1].Value = PuntataOre.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("ApprettoOre"))
+                            {
+                                node.Attributes[1].Value = ApprettoOre.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("Temperatura"))
+                            {
+                                node.Attributes[1].Value = Temperatura.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("FrigoOre"))
+                            {
+                                node.Attributes[1].Value = FrigoOre.ToString();
                             }
 
-                            if (element.Attributes[0].Value.Equals("BugTitoloSchedeWine"))
+                            if (node.Attributes[0].Value.Equals("StileFinestra"))
                             {
-                                element.Attributes[1].Value = BugTitoloSchedeWine.ToString();
+                                node.Attributes[1].Value = StileFinestra.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("SaleGrassiDecimali"))
+                            {
+                                node.Attributes[1].Value = SaleGrassiDecimali.ToString();
                             }
 
-                            if (element.Attributes[0].Value.Equals("FontNameControl"))
+                            if (node.Attributes[0].Value.Equals("BugTitoloSchedeWine"))
                             {
-                                element.Attributes[1].Value = FontNameControl;
+                                node.Attributes[1].Value = BugTitoloSchedeWine.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("FontNameTxtRes"))
+
+                            if (node.Attributes[0].Value.Equals("FontNameControl"))
                             {
-                                element.Attributes[1].Value = FontNameTxtRes;
+                                node.Attributes[1].Value = FontNameControl;
                             }
-                            if (element.Attributes[0].Value.Equals("FontNameRbtn"))
+                            if (node.Attributes[0].Value.Equals("FontNameTxtRes"))
                             {
-                                element.Attributes[1].Value = FontNameRbtn;
+                                node.Attributes[1].Value = FontNameTxtRes;
                             }
-                            if (element.Attributes[0].Value.Equals("FontNameMenu"))
+                            if (node.Attributes[0].Value.Equals("FontNameRbtn"))
                             {
-                                element.Attributes[1].Value = FontNameMenu;
+                                node.Attributes[1].Value = FontNameRbtn;
                             }
-                            if (element.Attributes[0].Value.Equals("FontSizeControl"))
+                            if (node.Attributes[0].Value.Equals("FontNameMenu"))
                             {
-                                element.Attributes[1].Value = FontSizeControl.ToString();
+                                node.Attributes[1].Value = FontNameMenu;
                             }
-                            if (element.Attributes[0].Value.Equals("FontSizeTxtRes"))
+                            if (node.Attributes[0].Value.Equals("FontSizeControl"))
                             {
-                                element.Attributes[1].Value = FontSizeTxtRes.ToString();
+                                node.Attributes[1].Value = FontSizeControl.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("FontSizeRbtn"))
+                            if (node.Attributes[0].Value.Equals("FontSizeTxtRes"))
                             {
-                                element.Attributes[1].Value = FontSizeRbtn.ToString();
+                                node.Attributes[1].Value = FontSizeTxtRes.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("FontSizeMenu"))
+                            if (node.Attributes[0].Value.Equals("FontSizeRbtn"))
                             {
-                                element.Attributes[1].Value = FontSizeMenu.ToString();
+                                node.Attributes[1].Value = FontSizeRbtn.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("RapportoLievFS"))
+                            if (node.Attributes[0].Value.Equals("FontSizeMenu"))
                             {
-                                element.Attributes[1].Value = RapportoLievFS.ToString();
+                                node.Attributes[1].Value = FontSizeMenu.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("LievitoFS"))
+                            if (node.Attributes[0].Value.Equals("RapportoLievFS"))
                             {
-                                element.Attributes[1].Value = LievitoFS.ToString();
+                                node.Attributes[1].Value = RapportoLievFS.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("FormWidth"))
+                            if (node.Attributes[0].Value.Equals("LievitoFS"))
                             {
-                                element.Attributes[1].Value = FormWidth.ToString();
+                                node.Attributes[1].Value = LievitoFS.ToString();
                             }
-                            if (element.Attributes[0].Value.Equals("FormHeight"))
+                            if (node.Attributes[0].Value.Equals("FormWidth"))
                             {
-                                element.Attributes[1].Value = FormHeight.ToString();
+                                node.Attributes[1].Value = FormWidth.ToString();
+                            }
+                            if (node.Attributes[0].Value.Equals("FormHeight"))
+                            {
+                                node.Attributes[1].Value = FormHeight.ToString();
                             }
                         }
                     }

@@ -155,8 +155,7 @@ namespace VelsaRix
 		    UpdateInfo("Ok", false, Color.Blue);
 				string strCaption = Global.RmStrings.GetString("TxtFermeture");
 		  	string strResult = Global.RmStrings.GetString("MsgCloseVelsaRix") + System.Environment.NewLine + Global.RmStrings.GetString("MsgContinuer");
-				DialogResult dlgRes = MessageBox.Show(strResult, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-				if (dlgRes == DialogResult.No)
+				if (MessageBox.Show(strResult, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 				{
 					return;
 				}
