@@ -404,8 +404,8 @@ namespace VelsaRix {
 				System.Windows.Forms.Clipboard.Clear();
 
 				// Enregistrement de l'image
-				string imgFile = System.Windows.Forms.Application.StartupPath + System.IO.Path.DirectorySeparatorChar + "screenshot.jpg";
-				imgScreen.Save(imgFile, System.Drawing.Imaging.ImageFormat.Jpeg);
+				string strImgFile = System.Windows.Forms.Application.StartupPath + System.IO.Path.DirectorySeparatorChar + "screenshot.jpg";
+				imgScreen.Save(strImgFile, System.Drawing.Imaging.ImageFormat.Jpeg);
 
 				// Si Mono, on ne peut pas accèder au presse-papier pour inclure l'image.
 				// Si Windows on peut coller

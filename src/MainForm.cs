@@ -610,25 +610,25 @@ namespace VelsaRix
 			if (this.IsModified()) 
 				if (!this.Confirmation("Aprire"))
 					return;
-			OpenFileDialog file = new OpenFileDialog();
-			file.Title = "Aprire file";
-			file.Filter = "XML files|*.xml";
+			OpenFileDialog dlgOpen = new OpenFileDialog();
+			dlgOpen.Title = "Aprire file";
+			dlgOpen.Filter = "XML files|*.xml";
 			if (Directory.Exists(Global.RicetteDir))
 			{
-				file.InitialDirectory = Global.RicetteDir;
+				dlgOpen.InitialDirectory = Global.RicetteDir;
 			}
 			else
 			{
-				file.InitialDirectory = Application.StartupPath;
+				dlgOpen.InitialDirectory = Application.StartupPath;
 			}
-			file.RestoreDirectory = true ;
-			file.FileName = "";
-			if (file.ShowDialog() == DialogResult.OK)
+			dlgOpen.RestoreDirectory = true ;
+			dlgOpen.FileName = "";
+			if (dlgOpen.ShowDialog() == DialogResult.OK)
 			{
 				// The form is reset before loading so fields absent from the file keep defaults
 				// rather than values from the previous recipe.
 				this.Reset();
-				nbFields = this.m_Calc.ChargerDonnees(file.FileName, ref strErrorsChecking);
+				nbFields = this.m_Calc.ChargerDonnees(dlgOpen.FileName, ref strErrorsChecking);
 				if (nbFields>0)
 				{
 					// Check if "missing feature" from another formula
@@ -664,21 +664,21 @@ namespace VelsaRix
 			// The form is copied into the calc object so the suggested file name and the saved
 			// values match the screen; a parse failure, already shown, stops the save.
 			if (!this.UpdateData(false)) return;
-			SaveFileDialog file = new SaveFileDialog();
-			file.FileName = m_Calc.m_strNomeRicetta + ".xml";
-			file.Filter = "XML files|*.xml";
+			SaveFileDialog dlgSave = new SaveFileDialog();
+			dlgSave.FileName = m_Calc.m_strNomeRicetta + ".xml";
+			dlgSave.Filter = "XML files|*.xml";
 			if (Directory.Exists(Global.RicetteDir))
 			{
-				file.InitialDirectory = Global.RicetteDir;
+				dlgSave.InitialDirectory = Global.RicetteDir;
 			}
 			else
 			{
-				file.InitialDirectory = Application.StartupPath;
+				dlgSave.InitialDirectory = Application.StartupPath;
 			}
-			file.RestoreDirectory = true ;
-			if (file.ShowDialog() == DialogResult.OK)
+			dlgSave.RestoreDirectory = true ;
+			if (dlgSave.ShowDialog() == DialogResult.OK)
 			{
-				string strDir = Path.GetDirectoryName(file.FileName);
+				string strDir = Path.GetDirectoryName(dlgSave.FileName);
 				// The chosen folder becomes the default for later dialogs and marks the settings
 				// as needing a save.
 				if (Global.RicetteDir != strDir)
@@ -686,7 +686,7 @@ namespace VelsaRix
 					Global.RicetteDir = strDir;
 					Global.ConfigModified = true;
 				}
-				nbFields = this.m_Calc.EnregistrerDonnees(file.FileName, ref strErrorsChecking);
+				nbFields = this.m_Calc.EnregistrerDonnees(dlgSave.FileName, ref strErrorsChecking);
 				if (nbFields>0)
 				{
 					// The fingerprint is retaken only when something was written, so a failed save
