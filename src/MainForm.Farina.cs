@@ -42,11 +42,12 @@ namespace VelsaRix
                     // The Type column drives the row look: Titre is bold, right-aligned sandy brown;
                     // PreImpasto is pale yellow; EnTete is grey; any other value is left unstyled. A
                     // null Type converts to 0. A DBNull throws and lands in the general catch.
-                    if ((Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value) == Global.eTypeLigne.Titre) {
+                    var eType = (Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value);
+                    if (eType == Global.eTypeLigne.Titre) {
                         row.DefaultCellStyle.ApplyStyle(styleTitre);
-                    } else if ((Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value) == Global.eTypeLigne.PreImpasto) {
+                    } else if (eType == Global.eTypeLigne.PreImpasto) {
                         row.DefaultCellStyle.ApplyStyle(stylePreImpasto);
-                    } else if ((Global.eTypeLigne)Convert.ToInt16(row.Cells["Type"].Value) == Global.eTypeLigne.EnTete) {
+                    } else if (eType == Global.eTypeLigne.EnTete) {
                         row.DefaultCellStyle.ApplyStyle(styleEnTete);
                     }
                 }
